@@ -1,0 +1,385 @@
+using System;
+
+namespace PriteVio
+{
+    /// <summary>
+    /// Talks to the stick through a HID-to-UART handle. A background worker reads one byte at a
+    /// time. In text mode it builds CR-terminated packets for PacketData. In bootloader mode it
+    /// forwards each byte as hex.
+    /// </summary>
+    public class LightningStickHandler
+    {
+        private Monitor theMonitor = new Monitor();
+        /// <summary>
+        /// The same PacketData object is parsed into and handed to OnDataReceived for every packet.
+        /// </summary>
+        private PacketData pd = new PacketData();
+        private string[] identifiers = { "APPOLD", "", "", "", "", "", "", "" };
+        private System.Collections.Generic.Dictionary<string, string> results =
+            new System.Collections.Generic.Dictionary<string, string>();
+        private IntPtr monitor;
+        private System.ComponentModel.BackgroundWorker PacketCatcher;
+        private bool sendFlag = false;
+        private bool bootloader = false;
+        public bool cmdPacketReceived = false;
+        public bool COMbusy = false;
+
+        //Events
+        public delegate void DataPacketReceivedDelegate(PacketData pkt, int test);
+        public DataPacketReceivedDelegate OnDataReceived = null;
+        public delegate void BootloaderPacketReceiveDelgate(string pkt);
+        public BootloaderPacketReceiveDelgate BootloaderDataReceived = null;
+
+        /// <summary>
+        /// Runs on the PacketCatcher worker thread, so both delegates are invoked off the UI
+        /// thread. Handlers that touch controls must marshal back, and the delegate for the current
+        /// mode must be assigned before data arrives.
+        /// </summary>
+        private void ReceivePacket(string pkt)
+        {
+            //Trim off leading and ending packet stuff.
+            pkt = pkt.Replace("\n>", "");
+            // A read that times out leaves the cleared 0x00 byte in the buffer, and it is appended
+            // as "\0". This strips those, so "OK\0\0" becomes "OK".
+            pkt = pkt.Replace("\0", "");
+            pkt = pkt.Replace("\r", ",");
+            pkt = pkt.Trim();
+
+            //Ignore empty packets.
+            if (pkt == "" || pkt == "/n")
+            {
+                return;
+            }
+
+            //Parse packet and call packet received handler.
+            if (bootloader)
+            {
+                BootloaderDataReceived(pkt);
+            }
+            else
+            {
+                int res = pd.ParsePacket(pkt);
+                OnDataReceived(pd, res);
+            }
+
+        }
+
+        /// <summary>
+        /// Sends over the serial Monitor, not the HID handle. WriteLine adds "\n", so the wire gets
+        /// "APPOLD\r\n". A failed write closes the port, so later calls return false.
+        /// </summary>
+        public bool getData()
+        {
+            if (theMonitor.IsOpen())
+            {
+                /*System-level commands*/
+                cmdPacketReceived = false;
+                if (theMonitor.SendCommand(identifiers[0] + "\r"))
+                {
+                    return true;
+                }
+                else
+                {
+                    theMonitor.Close();
+                    return false;
+                }
+            }
+            return false;
+        }
+        /// <summary>
+        /// send to the app monitor
+        /// </summary>
+        /// <param name="cmd"></param>
+        /// <returns>bool</returns>
+        public bool sendData(string cmd)
+        {
+            // Appends a CR and encodes as UTF-8, e.g. "ver" becomes the 4 bytes 76 65 72 0D.
+            // Returns false if the handle is not open or the write fails.
+            bool open = false;
+            if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_IsOpened(monitor, ref open) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS)
+            {
+                if (open)
+                {
+                    cmdPacketReceived = false;
+                    /*System-level commands*/
+                    string command = cmd + "\r";
+                    byte[] data = System.Text.Encoding.UTF8.GetBytes(command);
+                    uint sentLength = 0;
+                    if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_Write(monitor,
+                                                               data,
+                                                               Convert.ToUInt32(data.Length),
+                                                               ref sentLength) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS)
+                    {
+                        return true;
+                    }
+
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Bytes go out as given, with no terminator added.
+        /// </summary>
+        public bool sendData(byte[] cmd)
+        {
+            bool open = false;
+            if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_IsOpened(monitor, ref open) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS)
+            {
+                if (open)
+                {
+                    cmdPacketReceived = false;
+                    uint sentLength = 0;
+                    if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_Write(monitor,
+                                                               cmd,
+                                                               Convert.ToUInt32(cmd.Length),
+                                                               ref sentLength) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS)
+                    {
+                        return true;
+                    }
+
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Open Hid USB Connection to the App Monitor
+        /// </summary>
+        /// <param name="serialName"></param>
+        /// <returns>bool</returns>
+        public bool ConnectToDevice(string serialName)
+        {
+            uint deviceNum = 0;
+            System.Text.StringBuilder serialPath = new System.Text.StringBuilder(260);
+            bool open = false;
+
+            monitor = new System.IntPtr();
+
+            //Read the the Lightning Stick
+            uint readOnlyBaud = 19200;
+            byte bits = 3;
+            byte parity = 0;
+            byte flowControl = 0;
+            byte mute = 0;
+
+            // A new worker is created on every call. The loop reads the PacketCatcher field, so an
+            // earlier worker that is still running watches this new worker's cancellation flag.
+            PacketCatcher = new System.ComponentModel.BackgroundWorker();
+            PacketCatcher.WorkerSupportsCancellation = true;
+            PacketCatcher.DoWork += new System.ComponentModel.DoWorkEventHandler(PacketCatcher_DoWork);
+
+            if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_IsOpened(monitor, ref open) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS)
+            {
+                open = true;
+            }
+
+            // The index x counts only devices with this vendor/product pair, so GetString and Open
+            // must be given the same pair.
+            if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_GetNumDevices(ref deviceNum, 0x10C4, 0xEA80) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS)
+            {
+
+                for (uint x = 0; x < deviceNum; x++)
+                {
+                    if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_GetString(x, 0x10C4, 0xEA80, serialPath, 4) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS)
+                    {
+                        // Exact, case-sensitive match on the string for option 4, and the first
+                        // match wins.
+                        if (serialName.Equals(serialPath.ToString()))
+                        {
+                            // The result is not checked here; the IsOpened call below decides.
+                            SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_Open(ref monitor, x, 0x10C4, 0xEA80);
+                            break;
+                        }
+                    }
+                }
+            }
+
+            try
+            {
+                if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_IsOpened(monitor, ref open) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS)
+                {
+                    if (!open)
+                    {
+                        return false;
+                    }
+
+                    if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_SetUartConfig(monitor, readOnlyBaud, bits, flowControl, parity, mute) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS &&
+                        SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_SetTimeouts(monitor, 1000, 1000) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS)
+                    {
+                        PacketCatcher.RunWorkerAsync();
+                    }
+                }
+                else
+                {
+                    PacketCatcher.Dispose();
+                    return false;
+                }
+            }
+            catch
+            {
+                DisconnectFromDevice();
+                PacketCatcher.Dispose();
+                return false;
+            }
+
+            return true;
+        }
+
+        /// <summary>
+        /// Close Hid USB Connection
+        /// </summary>
+        /// <returns></returns>
+        public bool DisconnectFromDevice()
+        {
+            // The handle is zeroed only when the flush and close both succeed. Always returns
+            // true.
+            bool open = false;
+            if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_IsOpened(monitor, ref open) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS)
+            {
+                if (open)
+                {
+                    if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_FlushBuffers(monitor, true, true) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS &&
+                        SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_Close(monitor) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS &&
+                        monitor != IntPtr.Zero)
+                    {
+                        monitor = IntPtr.Zero;
+                    }
+                }
+
+            }
+            return true;
+        }
+        /// <summary>
+        /// False on any library error; otherwise reports the device's open state.
+        /// </summary>
+        public bool IsConnected()
+        {
+            bool open = false;
+            System.Text.StringBuilder serialPath = new System.Text.StringBuilder(260);
+            uint pathSize = 4;
+            if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_IsOpened(monitor, ref open) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS)
+            {
+                if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_GetOpenedString(monitor, serialPath, pathSize) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS)
+                {
+                    return open;
+                }
+                return false;
+            }
+            return false;
+        }
+
+        private void PacketCatcher_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
+        {
+            bool open = false;
+            string packetBuffer = "";
+
+            // Reading one byte per call lets the loop see the CR exactly at the end of a packet.
+            uint readLength = 1;
+            byte[] dataBuffer = new byte[readLength];
+            uint numBytesRead = 0;
+
+            // Pool threads are reused, and a thread's Name can be set only once, so it is named
+            // only when unnamed.
+            if (System.Threading.Thread.CurrentThread.Name == null)
+            {
+                System.Threading.Thread.CurrentThread.Name = "PacketCatcher";
+            }
+
+            while (!PacketCatcher.CancellationPending)
+            {
+                // Clearing first makes a timed-out read yield 0x00 rather than repeating the
+                // previous byte.
+                Array.Clear(dataBuffer, 0, dataBuffer.Length);
+                if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_IsOpened(monitor, ref open) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS && !PacketCatcher.CancellationPending)
+                {
+                    if (open && !PacketCatcher.CancellationPending)
+                    {
+                        //Read data from HID port.
+                        int result = SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_Read(monitor, dataBuffer, readLength, ref numBytesRead);
+                        // Timeouts count as success so the loop keeps polling; numBytesRead is 0
+                        // then.
+                        if ((result == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS) || (result == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_READ_TIMED_OUT))
+                        {
+                            if (!PacketCatcher.CancellationPending)
+                            {
+                                // Checked per byte. Switching to bootloader mode mid-packet
+                                // overwrites the text gathered so far.
+                                if (!bootloader)
+                                {
+                                    if (System.Text.Encoding.UTF8.GetString(dataBuffer).Equals("\r"))
+                                    {
+                                        if (numBytesRead > 0 && !PacketCatcher.CancellationPending)
+                                        {
+                                            ReceivePacket(packetBuffer);
+                                            packetBuffer = "";
+                                        }
+                                    }
+                                    else
+                                    {
+                                        packetBuffer += System.Text.Encoding.UTF8.GetString(dataBuffer);
+                                    }
+                                }
+                                else
+                                {
+                                    // Each byte goes out alone as two lowercase hex digits, e.g.
+                                    // 0x0A becomes "0a". "00", which is also what a timeout gives,
+                                    // is not forwarded.
+                                    packetBuffer = ByteArrayToString(dataBuffer);
+                                    if (!packetBuffer.Equals("00"))
+                                    {
+                                        BootloaderDataReceived(packetBuffer);
+                                    }
+                                    packetBuffer = "";
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+            // The worker closes the device itself after cancellation but does not dispose itself.
+            DisconnectFromDevice();
+        }
+
+        public void setSendFlag(bool set)
+        {
+            sendFlag = set;
+        }
+
+        /// <summary>
+        /// Only requests a stop; the loop exits after the current read returns, up to 1000 ms
+        /// later.
+        /// </summary>
+        public void stopPacketCatcher()
+        {
+            if (PacketCatcher != null)
+            {
+                PacketCatcher.CancelAsync();
+            }
+        }
+
+        /// <summary>
+        /// Requires a prior ConnectToDevice, since PacketCatcher is null before then.
+        /// </summary>
+        public void disposeCatcher()
+        {
+            PacketCatcher.Dispose();
+        }
+
+        public void setBootloader(bool status)
+        {
+            bootloader = status;
+        }
+
+        /// <summary>
+        /// Two characters per byte, e.g. {0x1F, 0xA0} becomes "1fa0".
+        /// </summary>
+        private static string ByteArrayToString(byte[] ba)
+        {
+            System.Text.StringBuilder hex = new System.Text.StringBuilder(ba.Length * 2);
+            foreach (byte b in ba)
+                hex.AppendFormat("{0:x2}", b);
+            return hex.ToString();
+        }
+    }
+}
