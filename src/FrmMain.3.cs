@@ -8,8 +8,6 @@ namespace PriteVio
     using System.Windows.Forms;
     using HtmlAgilityPack;
     using DevExpress.XtraCharts;
-    using DevExpress.XtraCharts.Native;
-    using DevExpress.XtraCharts.Designer;
     using log4net;
 
     public partial class FrmMain : Form

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.IO.Ports;
 using System.Management;
 using System.Windows.Forms;
-using DevExpress.Data;
 using DevExpress.XtraCharts;
 using HtmlAgilityPack;
 using log4net;

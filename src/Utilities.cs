@@ -1,0 +1,1 @@
+namespace PriteVio { public class Utilities {} }

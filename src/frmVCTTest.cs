@@ -1,0 +1,1 @@
+namespace PriteVio { public partial class frmVCTTest : System.Windows.Forms.Form {} }

@@ -1,0 +1,1 @@
+namespace System.Management { public class ManagementObjectSearcher { public ManagementObjectSearcher(string scope, string query) {} } }

@@ -1,0 +1,1 @@
+namespace SLABHIDTOUART_DLL { public static class SLABHIDTOUART {} }
