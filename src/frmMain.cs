@@ -614,7 +614,7 @@ namespace PriteVio
                         
             // The download runs on the UI thread inside the constructor. The window does not
             // appear until the probe and every download have finished or failed.
-            string ImageTestURL = "https://www.vendor.example/imagetest/";
+            string ImageTestURL = System.Configuration.ConfigurationManager.AppSettings["ImageTestURL"];
             //This function will download all of the image files from the remote server to the common application data folder. This should only be run once, at application startup
             downloadAds(ImageTestURL);
             // Must follow downloadAds so the ads list is filled before it is displayed.

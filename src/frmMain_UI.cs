@@ -315,14 +315,14 @@ namespace PriteVio {
             // A zero return is treated as success. The count and the strings are read with the
             // same two ID values, so indexes 0 to numDevices-1 refer to the same devices. A
             // nonzero status or zero devices leaves connectedCOMS unchanged.
-            if (SLABHIDTOUART.HidUart_GetNumDevices(ref numDevices, 0x10C4, 0xEA60) == 0 && numDevices > 0) {
+            if (SLABHIDTOUART.HidUart_GetNumDevices(ref numDevices, 0x10C4, 0xEA80) == 0 && numDevices > 0) {
 
                 // Go through each device
                 for (uint device = 0; device < numDevices; device++) {
 
                     // The same buffer is reused for every device; ToString copies its current
                     // contents into the list.
-                    SLABHIDTOUART.HidUart_GetString(device, 0x10C4, 0xEA60, name, 4);
+                    SLABHIDTOUART.HidUart_GetString(device, 0x10C4, 0xEA80, name, 4);
                     connectedCOMS.Add(name.ToString());
                 }
             }

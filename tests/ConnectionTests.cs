@@ -1,0 +1,109 @@
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using NUnit.Framework;
+
+namespace PriteVio.Tests
+{
+    /// <summary>The main window with a stick played on this machine: find, connect, dashboard, disconnect.</summary>
+    public class ConnectionTests
+    {
+        public const string Thresholds = "5000,EC00,4B00,F600,8CA0,7530,88B8,7918,FDE8,0000,C350,01F4,4E20,0064,3A98,00C8,4E20,0000,3A98,0032";
+        FakeStick stick;
+        FrmMain form;
+
+        internal static FakeStick Stick()
+        {
+            FakeStick stick = new FakeStick();
+            stick.Replies["ABOUT"] = "2.0.1,RevB,1";
+            stick.Replies["APPPREPTX"] = "NO,YES";
+            stick.Replies["APPFIBERTRANS"] = "00:90:65,FTLF8519,SN123,850,41.5,3.3,0.006,0.5,0,ON,OFF";
+            stick.Replies["APPTHRESHOLDS"] = Thresholds;
+            stick.Replies["APPDASHBOARD"] = "1Gb/s,FULL DUPLEX,UP,5,3,12,100Mb/s,HALF DUPLEX,DOWN,0,0,0,41.5,3.3,0.006,0.5,0.4";
+            return stick;
+        }
+
+        [SetUp]
+        public void Connect()
+        {
+            stick = Stick();
+            form = Ui.Open();
+        }
+
+        [TearDown]
+        public void CloseAll()
+        {
+            Ui.Close(form);
+            stick.Dispose();
+        }
+
+        [Test]
+        public void OneStickIsListedConnectedAndAskedForItsPages()
+        {
+            Assert.That(Ui.Get<ComboBox>(form, "com_combobox").Items.Cast<string>(), Is.EqualTo(new[] { stick.Endpoint }));
+            Assert.That(Ui.Get<Button>(form, "btnDisconnect").Visible, Is.True);
+            Assert.That(Ui.Get<Button>(form, "btnFTRead").Enabled, Is.True);
+            Assert.That(stick.Got("APPTHRESHOLDS"), Is.True);
+            Assert.That(stick.CommandList().Take(4), Is.EqualTo(new[] { "ABOUT", "APPPREPTX", "APPFIBERTRANS", "APPTHRESHOLDS" }));
+            Assert.That(Ui.Pump(() => Ui.Get<CheckBox>(form, "cbFTTXDisable1").Checked), Is.True, "hardware disable from APPPREPTX");
+        }
+
+        [Test]
+        public void DashboardShowsStatusColoursAndUptime()
+        {
+            TextBox fiber = Ui.Get<TextBox>(form, "fiberstatus");
+            Assert.That(Ui.Pump(() => fiber.Text == "1Gb/s FULL DUPLEX", 30000), Is.True, fiber.Text);
+            Assert.That(fiber.BackColor, Is.EqualTo(Color.LawnGreen));
+            TextBox copper = Ui.Get<TextBox>(form, "copperstatus");
+            Assert.That(copper.Text, Is.EqualTo("100Mb/s HALF DUPLEX"));
+            Assert.That(copper.BackColor, Is.EqualTo(Color.Crimson));
+            Assert.That(Ui.Get<TextBox>(form, "fiberUpTime").Text, Is.EqualTo("12:3:5"));
+        }
+
+        [Test]
+        public void DisconnectButtonRestoresTheConnectState()
+        {
+            Ui.Click(form, "btnDisconnect_Click");
+            Assert.That(Ui.Get<Button>(form, "btnConnect").Visible, Is.True);
+            Assert.That(Ui.Get<Button>(form, "btnDisconnect").Visible, Is.False);
+            Assert.That(Ui.Get<Button>(form, "btnFTRead").Enabled, Is.False);
+            Assert.That(Ui.LogRows(form).Any(r => r[3] == "Disconnected from Lightning Stick"));
+        }
+
+        [Test]
+        public void UnpluggedStickForcesTheDisconnect()
+        {
+            Assert.That(stick.Got("ABOUT"), Is.True);
+            stick.Unplug();
+            ComboBox devices = Ui.Get<ComboBox>(form, "com_combobox");
+            var seen = Ui.Answering(DialogResult.OK, () => Ui.Pump(() => devices.Enabled, 20000));
+            Assert.That(seen.Any(s => s.Contains("Not Connected to Lightning Stick")), string.Join(";", seen));
+            Assert.That(Ui.Get<Button>(form, "btnConnect").Visible, Is.True);
+            Assert.That(Ui.Get<Button>(form, "btnDisconnect").Enabled, Is.False);
+        }
+    }
+
+    public class ConnectFailureTests
+    {
+        [Test]
+        public void AStickThatCannotBeOpenedIsReported()
+        {
+            FakeStick stick = new FakeStick();
+            string endpoint = stick.Endpoint;
+            stick.Unplug();
+            System.Environment.SetEnvironmentVariable("HIDUART_DEVICE", endpoint);
+            FrmMain form = null;
+            try
+            {
+                var seen = Ui.Answering(DialogResult.OK, () => form = Ui.Open());
+                Assert.That(seen.Any(s => s.Contains("Error Connecting to Serial.")), string.Join(";", seen));
+                Assert.That(Ui.Get<Button>(form, "btnDisconnect").Visible, Is.False);
+            }
+            finally
+            {
+                Ui.Close(form);
+                stick.Dispose();
+            }
+        }
+    }
+}
