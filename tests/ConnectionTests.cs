@@ -19,6 +19,10 @@ namespace PriteVio.Tests
             stick.Replies["APPPREPTX"] = "NO,YES";
             stick.Replies["APPFIBERTRANS"] = "00:90:65,FTLF8519,SN123,850,41.5,3.3,0.006,0.5,0,ON,OFF";
             stick.Replies["APPTHRESHOLDS"] = Thresholds;
+            stick.Replies["APPFIBERCONTROL"] = "1Gb/s,FULL DUPLEX,UP,NO,NO,SERDES,A1,FORWARDING,10240,500Mb/s,12345,1000BASE-X,AN,LINE";
+            stick.Replies["APPCOPPERPHY"] = "UP,1000,FULL,ENERGY DETECT+TM,YES,NO,NO,NO,INTERNAL,DISABLED";
+            stick.Replies["APPCOPPERCONTROL"] = "45,10Mb/s,HALF DUPLEX,UP,RGMII,B2,FORWARDING,2048,8Mb/s,999,NO,NO,INTERNAL";
+            stick.Replies["APPSTATS"] = "0,7,1,2,3,4,5,6,7,8,9,0,9,1,2,3,4,5,6,7,8,9";
             stick.Replies["APPDASHBOARD"] = "1Gb/s,FULL DUPLEX,UP,5,3,12,100Mb/s,HALF DUPLEX,DOWN,0,0,0,41.5,3.3,0.006,0.5,0.4";
             return stick;
         }
@@ -58,6 +62,34 @@ namespace PriteVio.Tests
             Assert.That(copper.Text, Is.EqualTo("100Mb/s HALF DUPLEX"));
             Assert.That(copper.BackColor, Is.EqualTo(Color.Crimson));
             Assert.That(Ui.Get<TextBox>(form, "fiberUpTime").Text, Is.EqualTo("12:3:5"));
+        }
+
+        int[] Selected(params string[] combos)
+        {
+            return combos.Select(c => Ui.Get<ComboBox>(form, c).SelectedIndex).ToArray();
+        }
+
+        [Test]
+        public void OpeningATabAsksTheStickAndTheDropDownsFollow()
+        {
+            TabControl tabs = Ui.Get<TabControl>(form, "tabControl2");
+            tabs.SelectedTab = Ui.Get<TabPage>(form, "tbpgFPC");
+            Assert.That(Ui.Pump(() => Ui.Get<ComboBox>(form, "cmbFbrEgress").SelectedIndex == 11, 30000), Is.True);
+            Assert.That(Selected("cmbFbrSpeed", "cmbFbrDuplex", "cmbFbrLoopback", "cmbFbrFrame", "cmbFbrNoise"), Is.EqualTo(new[] { 1, 0, 2, 2, 2 }));
+            Assert.That(Ui.Get<TextBox>(form, "txtbxFbrEgress").Text, Is.EqualTo("500Mb/s"));
+
+            tabs.SelectedTab = Ui.Get<TabPage>(form, "tbpgCP");
+            Assert.That(Ui.Pump(() => Ui.Get<ComboBox>(form, "cmbCPEnergy").SelectedIndex == 2, 30000), Is.True);
+            Assert.That(Selected("cmbCPReset", "cmbCPLoopback", "cmbCPTXDisable"), Is.EqualTo(new[] { 0, 1, 0 }));
+
+            tabs.SelectedTab = Ui.Get<TabPage>(form, "tbpgCPC");
+            Assert.That(Ui.Pump(() => Ui.Get<ComboBox>(form, "cmbCPCEgress").SelectedIndex == 3, 30000), Is.True);
+            Assert.That(Selected("cmbCPCSpeed", "cmbCPCDuplex", "cmbCPCLoopback", "cmbCPCFrame"), Is.EqualTo(new[] { 3, 1, 1, 1 }));
+
+            tabs.SelectedTab = Ui.Get<TabPage>(form, "tbpgStat");
+            Assert.That(stick.Got("APPSTATS", 30000), Is.True);
+            TextBox unicast = Ui.Get<System.Collections.Generic.Dictionary<string, TextBox>>(form, "TextByName")["StatsRXUnicast"];
+            Assert.That(Ui.Pump(() => unicast.Text == "1"), Is.True);
         }
 
         [Test]

@@ -122,6 +122,17 @@ namespace PriteVio.Tests
                 .Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray()).ToList();
         }
 
+        /// <summary>Hands the form a reply as the handler does: parsed by PacketData, then Receive.</summary>
+        public static int Reply(FrmMain form, string command, string data)
+        {
+            PacketData pkt = new PacketData();
+            pkt.ParsePacket(command);
+            int code = pkt.ParsePacket(data);
+            Call(form, "Receive", pkt, code);
+            Application.DoEvents();
+            return code;
+        }
+
         /// <summary>A main window built as Program.Main builds it, shown.</summary>
         public static FrmMain Open()
         {
@@ -191,8 +202,8 @@ namespace PriteVio.Tests
                         Commands.Add(command);
                         Replies.TryGetValue(command, out reply);
                     }
-                    if (reply != null)
-                        Send(command + "\r\n>" + reply + "\r");
+                    // The stick echoes each command, then sends its data, if any, after a prompt.
+                    Send(command + "\r" + (reply != null ? "\n>" + reply + "\r" : ""));
                 }
             }
             catch (Exception)
