@@ -120,10 +120,7 @@ namespace PriteVio.Tests
         [Test]
         public void AStickThatCannotBeOpenedIsReported()
         {
-            FakeStick stick = new FakeStick();
-            string endpoint = stick.Endpoint;
-            stick.Unplug();
-            System.Environment.SetEnvironmentVariable("HIDUART_DEVICE", endpoint);
+            System.Environment.SetEnvironmentVariable("HIDUART_DEVICE", "127.0.0.1:" + Ui.FreePort());
             FrmMain form = null;
             try
             {
@@ -134,7 +131,7 @@ namespace PriteVio.Tests
             finally
             {
                 Ui.Close(form);
-                stick.Dispose();
+                System.Environment.SetEnvironmentVariable("HIDUART_DEVICE", null);
             }
         }
     }

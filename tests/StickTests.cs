@@ -40,13 +40,9 @@ namespace PriteVio.Tests
         [Test]
         public void NoListenerMeansNoConnection()
         {
-            using (FakeStick stick = new FakeStick())
-            {
-                string endpoint = stick.Endpoint;
-                stick.Unplug();
-                System.Environment.SetEnvironmentVariable("HIDUART_DEVICE", endpoint);
-                Assert.That(new LightningStickHandler().ConnectToDevice(endpoint), Is.False);
-            }
+            string endpoint = "127.0.0.1:" + Ui.FreePort();
+            System.Environment.SetEnvironmentVariable("HIDUART_DEVICE", endpoint);
+            Assert.That(new LightningStickHandler().ConnectToDevice(endpoint), Is.False);
         }
     }
 }

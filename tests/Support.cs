@@ -74,6 +74,7 @@ namespace PriteVio.Tests
                 {
                     if (before.Contains(f) || !f.Modal || !f.Visible)
                         continue;
+                    before.Add(f);
                     // Mono's message box draws its text itself and keeps it in a field.
                     var fields = f.GetType().GetFields(All).Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f));
                     seen.Add(f.Text + "|" + string.Join("|", Texts(f).Concat(fields)));
@@ -93,6 +94,23 @@ namespace PriteVio.Tests
                 timer.Dispose();
             }
             return seen;
+        }
+
+        /// <summary>Fills a modal box as a user would: a file dialog gets the path, the password prompt the password.</summary>
+        public static Action<Form> Fill(string path = null, string password = null)
+        {
+            return f =>
+            {
+                if (f.Name == "frmPassword")
+                {
+                    Find(f, "txtPassword").Text = password;
+                }
+                else if (path != null && f.Controls.OfType<ComboBox>().Any(c => c.DropDownStyle == ComboBoxStyle.DropDown))
+                {
+                    f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                    f.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+                }
+            };
         }
 
         static IEnumerable<string> Texts(Control c)
@@ -120,6 +138,16 @@ namespace PriteVio.Tests
         {
             return Get<DataGridView>(form, "dgvLog").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
                 .Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray()).ToList();
+        }
+
+        /// <summary>A loopback port that nothing listens on.</summary>
+        public static int FreePort()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
         }
 
         /// <summary>Hands the form a reply as the handler does: parsed by PacketData, then Receive.</summary>
@@ -181,8 +209,23 @@ namespace PriteVio.Tests
         {
             try
             {
-                client = listener.AcceptTcpClient();
-                NetworkStream stream = client.GetStream();
+                while (true)
+                {
+                    TcpClient next = listener.AcceptTcpClient();
+                    client = next;
+                    new Thread(() => Talk(next)) { IsBackground = true }.Start();
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        void Talk(TcpClient from)
+        {
+            try
+            {
+                NetworkStream stream = from.GetStream();
                 StringBuilder line = new StringBuilder();
                 int b;
                 while ((b = stream.ReadByte()) >= 0)
@@ -203,7 +246,7 @@ namespace PriteVio.Tests
                         Replies.TryGetValue(command, out reply);
                     }
                     // The stick echoes each command, then sends its data, if any, after a prompt.
-                    Send(command + "\r" + (reply != null ? "\n>" + reply + "\r" : ""));
+                    Write(from, command + "\r" + (reply != null ? "\n>" + reply + "\r" : ""));
                 }
             }
             catch (Exception)
@@ -211,10 +254,16 @@ namespace PriteVio.Tests
             }
         }
 
+        /// <summary>Sends to the connection opened last.</summary>
         public void Send(string text)
         {
+            Write(client, text);
+        }
+
+        static void Write(TcpClient to, string text)
+        {
             byte[] data = Encoding.UTF8.GetBytes(text);
-            client.GetStream().Write(data, 0, data.Length);
+            to.GetStream().Write(data, 0, data.Length);
         }
 
         public bool Got(string command, int ms = 15000)

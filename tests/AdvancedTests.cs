@@ -1,0 +1,123 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using NUnit.Framework;
+
+namespace PriteVio.Tests
+{
+    /// <summary>The event log, the register maps behind the password, and the digital diagnostics.</summary>
+    public class AdvancedTests
+    {
+        const string Password = "behind-the-check";
+        FrmMain form;
+        string folder;
+
+        [SetUp]
+        public void OpenWindow()
+        {
+            form = Ui.Open();
+            folder = Path.Combine(Path.GetTempPath(), "pritevio-" + System.Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+        }
+
+        [TearDown]
+        public void CloseWindow()
+        {
+            Ui.Close(form);
+            Directory.Delete(folder, true);
+        }
+
+        static string Values(int count, int first = 0)
+        {
+            return string.Join(",", Enumerable.Range(first, count).Select(i => i.ToString("X4")));
+        }
+
+        DataGridView Grid(string name) { return Ui.Get<DataGridView>(form, name); }
+
+        [Test]
+        public void LogSaveWritesEveryRowThroughLog4net()
+        {
+            log4net.Config.XmlConfigurator.Configure(new FileInfo(Path.Combine(TestContext.CurrentContext.TestDirectory, "PriteVio.exe.config")));
+            Ui.Click(form, "btnStatRefresh_Click");
+            string file = Path.Combine(folder, "log.txt");
+            Ui.Answering(DialogResult.OK, () => Ui.Click(form, "btnLog_Click"), Ui.Fill(file));
+            Assert.That(File.ReadAllLines(file), Is.EqualTo(Ui.LogRows(form).Select(r => r[0] + " " + r[1] + " " + r[2] + ": " + r[3])));
+            Assert.That(File.ReadAllText(file), Does.Contain(" INFO Application: Application started"));
+        }
+
+        [Test]
+        public void GlobalMapIsReadSavedAndWrittenToFlashOnlyWithThePassword()
+        {
+            Ui.Get<Button>(form, "btnAdvGlobal").Enabled = true;
+            Ui.Click(form, "button19_Click");
+            Assert.That(Ui.Queue(form), Is.EqualTo(new[] { "APPREADGLOBALS" }));
+            Assert.That(Ui.Reply(form, "APPREADGLOBALS", Values(57)), Is.EqualTo(10));
+            Assert.That(Grid("dgvAdv").Rows.Count, Is.EqualTo(59));
+            Assert.That(Ui.Get<Button>(form, "btnAdvFlash").Enabled, Is.True);
+
+            string csv = Path.Combine(folder, "global.csv");
+            Ui.Answering(DialogResult.OK, () => Ui.Click(form, "btnAdvSave_Click"), Ui.Fill(csv));
+            Assert.That(File.ReadAllText(csv), Does.StartWith("Global,Global 1,********,0,0000,1,0001,"));
+
+            var refused = Ui.Answering(DialogResult.OK, () => Ui.Click(form, "btnAdvFlash_Click"), Ui.Fill(password: "guess"));
+            Assert.That(refused.Count, Is.EqualTo(2), "prompt, then the refusal");
+            Assert.That(Ui.Queue(form), Is.EqualTo(new[] { "APPREADGLOBALS" }));
+
+            Ui.Answering(DialogResult.OK, () => Ui.Click(form, "btnAdvFlash_Click"), Ui.Fill(password: Password));
+            string[] queued = Ui.Queue(form).Skip(1).ToArray();
+            Assert.That(queued.First(), Is.EqualTo("FLASHERASE 61440"));
+            Assert.That(queued[1], Is.EqualTo("APPWRITEFLASH 61440 0000,0001,0002,0003" + System.Environment.NewLine));
+            Assert.That(queued[2], Does.StartWith("APPWRITEFLASH 61448 0004,"));
+            Assert.That(queued.Last(), Is.EqualTo("APPWRITEFLAGS 3 00"));
+            Assert.That(queued.Length, Is.EqualTo(1 + 14 + 1));
+        }
+
+        [Test]
+        public void MapLoadsFromCsvOnlyWithThePassword()
+        {
+            string csv = Path.Combine(folder, "port.csv");
+            File.WriteAllText(csv, "Port,0,1234,1,ABCD,\n");
+            Ui.Answering(DialogResult.OK, () => Ui.Click(form, "btnAdvLoad_Click"), Ui.Fill(csv, "guess"));
+            Assert.That(Grid("dgvAdv").Rows.Count, Is.EqualTo(0));
+
+            Ui.Answering(DialogResult.OK, () => Ui.Click(form, "btnAdvLoad_Click"), Ui.Fill(csv, Password));
+            Assert.That(Grid("dgvAdv").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value), Is.EqualTo(new[] { "1234", "ABCD" }));
+            Assert.That(Ui.Get<TextBox>(form, "tbAdv").Text, Is.EqualTo("Switch Registers"));
+        }
+
+        [Test]
+        public void FlashFlagBoxAsksTheFlagsAndWritesItsChoice()
+        {
+            CheckBox global = Ui.Get<CheckBox>(form, "cbAdvGlobal");
+            global.Enabled = true;
+            global.Checked = true;
+            Assert.That(Ui.Queue(form), Is.EqualTo(new[] { "APPFLASHFLAGS" }));
+            Assert.That(global.Enabled, Is.False);
+            Assert.That(Ui.Reply(form, "APPFLASHFLAGS", "01,00,01,00"), Is.EqualTo(14));
+            Assert.That(Ui.Queue(form).Last(), Is.EqualTo("APPWRITEFLAGS 00 01"));
+            Assert.That(global.Enabled, Is.True);
+        }
+
+        [Test]
+        public void DiagnosticsReadFourPagesIntoTheGridAndSave()
+        {
+            Ui.Click(form, "btnAdvDiag_Click");
+            Assert.That(Ui.Queue(form), Is.EqualTo(new[] { "APPREADDIAG 0", "APPREADDIAG 128", "APPREADDIAG 256", "APPREADDIAG 384" }));
+            PacketData pkt = new PacketData();
+            int code = 0;
+            for (int page = 0; page < 4; page++)
+            {
+                pkt.ParsePacket("APPREADDIAG " + page * 128);
+                code = pkt.ParsePacket(Values(128, page * 128));
+            }
+            Assert.That(code, Is.EqualTo(13));
+            Ui.Call(form, "Receive", pkt, code);
+            Assert.That(Grid("dgvDiag").Rows.Count, Is.EqualTo(2 + 512));
+            Assert.That(Grid("dgvDiag").Rows[258].Cells[1].Value, Is.EqualTo("0100"));
+
+            string csv = Path.Combine(folder, "diag.csv");
+            Ui.Answering(DialogResult.OK, () => Ui.Click(form, "btnDiagSave_Click"), Ui.Fill(csv));
+            Assert.That(File.ReadAllText(csv), Does.Contain(",A2,********,0,0100,1,0101,"));
+        }
+    }
+}
