@@ -6,24 +6,21 @@ using NUnit.Framework;
 namespace PriteVio.Tests
 {
     /// <summary>The event log, the register maps behind the password, and the digital diagnostics.</summary>
-    public class AdvancedTests
+    public class AdvancedTests : WindowTest
     {
         const string Password = "behind-the-check";
-        FrmMain form;
         string folder;
 
         [SetUp]
-        public void OpenWindow()
+        public void MakeFolder()
         {
-            form = Ui.Open();
             folder = Path.Combine(Path.GetTempPath(), "pritevio-" + System.Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
         }
 
         [TearDown]
-        public void CloseWindow()
+        public void DropFolder()
         {
-            Ui.Close(form);
             Directory.Delete(folder, true);
         }
 

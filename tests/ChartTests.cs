@@ -6,25 +6,8 @@ using NUnit.Framework;
 namespace PriteVio.Tests
 {
     /// <summary>The live chart on a connected window.</summary>
-    public class ChartTests
+    public class ChartTests : ConnectedTest
     {
-        FakeStick stick;
-        FrmMain form;
-
-        [SetUp]
-        public void Connect()
-        {
-            stick = ConnectionTests.Stick();
-            form = Ui.Open();
-        }
-
-        [TearDown]
-        public void CloseAll()
-        {
-            Ui.Close(form);
-            stick.Dispose();
-        }
-
         const string Hot = "1Gb/s,FULL DUPLEX,UP,5,3,12,100Mb/s,HALF DUPLEX,DOWN,0,0,0,90,3.3,0.006,0.5,0.4";
 
         [Test]

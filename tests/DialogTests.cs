@@ -5,16 +5,8 @@ using NUnit.Framework;
 
 namespace PriteVio.Tests
 {
-    public class DialogTests
+    public class DialogTests : WindowTest
     {
-        FrmMain form;
-
-        [SetUp]
-        public void OpenWindow() { form = Ui.Open(); }
-
-        [TearDown]
-        public void CloseWindow() { Ui.Close(form); }
-
         static PacketData Reply(string command, string data, int code)
         {
             PacketData pkt = new PacketData();

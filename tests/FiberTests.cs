@@ -5,16 +5,8 @@ using NUnit.Framework;
 namespace PriteVio.Tests
 {
     /// <summary>The fiber transceiver tab: readings, units, TX disable, thresholds read and written.</summary>
-    public class FiberTests
+    public class FiberTests : WindowTest
     {
-        FrmMain form;
-
-        [SetUp]
-        public void OpenWindow() { form = Ui.Open(); }
-
-        [TearDown]
-        public void CloseWindow() { Ui.Close(form); }
-
         string Text(string box) { return Ui.Get<TextBox>(form, box).Text; }
 
         [Test]

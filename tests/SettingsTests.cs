@@ -5,16 +5,8 @@ using NUnit.Framework;
 namespace PriteVio.Tests
 {
     /// <summary>The three settings tabs, statistics and the tab switch.</summary>
-    public class SettingsTests
+    public class SettingsTests : WindowTest
     {
-        FrmMain form;
-
-        [SetUp]
-        public void OpenWindow() { form = Ui.Open(); }
-
-        [TearDown]
-        public void CloseWindow() { Ui.Close(form); }
-
         string[] SetLastItems(string handler, params string[] combos)
         {
             foreach (string name in combos)

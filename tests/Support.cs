@@ -180,6 +180,18 @@ namespace PriteVio.Tests
         }
     }
 
+    /// <summary>Each test gets its own main window, closed after it.</summary>
+    public abstract class WindowTest
+    {
+        protected FrmMain form;
+
+        [SetUp]
+        public void OpenWindow() { form = Ui.Open(); }
+
+        [TearDown]
+        public void CloseWindow() { Ui.Close(form); }
+    }
+
     /// <summary>
     /// Plays the stick on a TCP endpoint of this machine, where the HID-to-UART stand-in points:
     /// answers each command it knows with the two reply packets and records every command.
