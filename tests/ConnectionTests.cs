@@ -5,12 +5,31 @@ using NUnit.Framework;
 
 namespace PriteVio.Tests
 {
+    /// <summary>A main window that has found and connected the played stick at start.</summary>
+    public abstract class ConnectedTest
+    {
+        protected FakeStick stick;
+        protected FrmMain form;
+
+        [SetUp]
+        public void Connect()
+        {
+            stick = ConnectionTests.Stick();
+            form = Ui.Open();
+        }
+
+        [TearDown]
+        public void CloseAll()
+        {
+            Ui.Close(form);
+            stick.Dispose();
+        }
+    }
+
     /// <summary>The main window with a stick played on this machine: find, connect, dashboard, disconnect.</summary>
-    public class ConnectionTests
+    public class ConnectionTests : ConnectedTest
     {
         public const string Thresholds = "5000,EC00,4B00,F600,8CA0,7530,88B8,7918,FDE8,0000,C350,01F4,4E20,0064,3A98,00C8,4E20,0000,3A98,0032";
-        FakeStick stick;
-        FrmMain form;
 
         internal static FakeStick Stick()
         {
@@ -25,20 +44,6 @@ namespace PriteVio.Tests
             stick.Replies["APPSTATS"] = "0,7,1,2,3,4,5,6,7,8,9,0,9,1,2,3,4,5,6,7,8,9";
             stick.Replies["APPDASHBOARD"] = "1Gb/s,FULL DUPLEX,UP,5,3,12,100Mb/s,HALF DUPLEX,DOWN,0,0,0,41.5,3.3,0.006,0.5,0.4";
             return stick;
-        }
-
-        [SetUp]
-        public void Connect()
-        {
-            stick = Stick();
-            form = Ui.Open();
-        }
-
-        [TearDown]
-        public void CloseAll()
-        {
-            Ui.Close(form);
-            stick.Dispose();
         }
 
         [Test]

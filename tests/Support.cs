@@ -196,7 +196,7 @@ namespace PriteVio.Tests
     /// Plays the stick on a TCP endpoint of this machine, where the HID-to-UART stand-in points:
     /// answers each command it knows with the two reply packets and records every command.
     /// </summary>
-    sealed class FakeStick : IDisposable
+    public sealed class FakeStick : IDisposable
     {
         readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
         TcpClient client;
