@@ -50,10 +50,9 @@ namespace PriteVio
 
                     double temp = Convert.ToDouble(pkt.Temp);
                     double volts = Convert.ToDouble(pkt.VCC);
-                    // The bias is compared unscaled, in the same units as the thresholds from the
-                    // threshold packet. Only currentBias and the display are multiplied by 1000,
-                    // for example 0.0065 becomes 6.5.
-                    double bias = Convert.ToDouble(pkt.TxBias);
+                    // The bias arrives in A and the thresholds are in mA, so it is compared, charted
+                    // and displayed multiplied by 1000, for example 0.0065 becomes 6.5.
+                    double bias = Convert.ToDouble(pkt.TxBias) * 1000;
                     double tx = Convert.ToDouble(pkt.TxPow);
                     double rx = Convert.ToDouble(pkt.RxPow);
 

@@ -27,7 +27,8 @@ namespace PriteVio.Tests
             Assert.That(Ui.Answering(DialogResult.OK, () => Ui.Reply(form, "APPDASHBOARD", Hot)), Is.Empty, "alerts disabled");
             Ui.Get<ComboBox>(form, "cmbChartBehavior").SelectedIndex = 0;
             var seen = Ui.Answering(DialogResult.OK, () => Ui.Reply(form, "APPDASHBOARD", Hot));
-            Assert.That(seen.Any(s => s.Contains("High Temperature Alarm Threshold Surpassed")), string.Join(";", seen));
+            Assert.That(seen, Has.Count.EqualTo(1), "only the temperature is out of its bands: " + string.Join(";", seen));
+            StringAssert.Contains("High Temperature Alarm Threshold Surpassed", seen[0]);
 
             Ui.Get<RadioButton>(form, "rbVolt").Checked = true;
             Assert.That(chart.Series["Voltage"].Visible && !chart.Series["Temperature"].Visible, Is.True, "voltage shown");
