@@ -222,7 +222,7 @@ namespace DevExpress.XtraCharts
             float labelWidth = yLabels.Max(s => g.MeasureString(s, Font).Width);
             AxisTitle title = ay.Title;
             Font titleFont = title.Font ?? Font;
-            bool showTitle = title.Visible && !string.IsNullOrEmpty(title.Text) && title.Text.Trim().Length > 0;
+            bool showTitle = title.Visible && !string.IsNullOrWhiteSpace(title.Text);
             float left = labelWidth + 8 + (showTitle ? titleFont.Height + 4 : 0);
             RectangleF plot = new RectangleF(left, 10, Width - left - 12, Height - 10 - Font.Height - 12);
             if (plot.Width < 10 || plot.Height < 10)
