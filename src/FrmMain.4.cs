@@ -360,7 +360,7 @@ namespace PriteVio
                 return;
             try
             {
-                if (control.InvokeRequired)
+                if (InvokeRequired)
                     BeginInvoke(new disDel(updateDisconnect), control);
                 else if (control == btnConnect || control == com_combobox)
                 {

@@ -108,7 +108,7 @@ namespace PriteVio.Tests
         }
 
         [Test]
-        public void UnpluggedStickForcesTheDisconnect()
+        public void UnpluggedStickForcesTheDisconnectAndConnectWorksAgain()
         {
             Assert.That(stick.Got("ABOUT"), Is.True);
             stick.Unplug();
@@ -117,6 +117,12 @@ namespace PriteVio.Tests
             Assert.That(seen.Any(s => s.Contains("Not Connected to Lightning Stick")), string.Join(";", seen));
             Assert.That(Ui.Get<Button>(form, "btnConnect").Visible, Is.True);
             Assert.That(Ui.Get<Button>(form, "btnDisconnect").Enabled, Is.False);
+
+            stick.Replug();
+            seen = Ui.Answering(DialogResult.OK, () => { Ui.MouseClick(Ui.Get<Button>(form, "btnConnect")); Ui.Pump(() => stick.CommandList().Count(c => c == "ABOUT") == 2); });
+            Assert.That(stick.CommandList().Count(c => c == "ABOUT"), Is.EqualTo(2), "connected again: " + string.Join(";", seen));
+            TextBox fiber = Ui.Get<TextBox>(form, "fiberstatus");
+            Assert.That(Ui.Pump(() => fiber.Text == "1Gb/s FULL DUPLEX", 30000), Is.True, "dashboard refilled: " + fiber.Text);
         }
     }
 

@@ -124,6 +124,17 @@ namespace PriteVio.Tests
             }
         }
 
+        /// <summary>Clicks as the window system does: press and release posted to the thread that owns the control's window.</summary>
+        public static void MouseClick(Control control)
+        {
+            Assembly forms = typeof(Control).Assembly;
+            Type msg = forms.GetType("System.Windows.Forms.Msg");
+            MethodInfo post = forms.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", All, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null);
+            IntPtr at = (IntPtr)(control.Height / 2 << 16 | control.Width / 2);
+            post.Invoke(null, new object[] { control.Handle, Enum.ToObject(msg, 0x201), (IntPtr)1, at });
+            post.Invoke(null, new object[] { control.Handle, Enum.ToObject(msg, 0x202), IntPtr.Zero, at });
+        }
+
         public static Control Find(Control parent, string name)
         {
             return parent.Controls.Find(name, true).FirstOrDefault();
@@ -198,7 +209,7 @@ namespace PriteVio.Tests
     /// </summary>
     public sealed class FakeStick : IDisposable
     {
-        readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        readonly TcpListener listener = new TcpListener(IPAddress.Loopback, Ui.FreePort());
         TcpClient client;
         readonly object sync = new object();
         public readonly List<string> Commands = new List<string>();
@@ -295,6 +306,13 @@ namespace PriteVio.Tests
             if (client != null)
                 client.Close();
             listener.Stop();
+        }
+
+        /// <summary>The stick comes back on the same endpoint.</summary>
+        public void Replug()
+        {
+            listener.Start();
+            new Thread(Serve) { IsBackground = true }.Start();
         }
 
         public void Dispose()
