@@ -385,6 +385,8 @@ namespace PriteVio
                 while (!commandSenderFinished) { Thread.Sleep(1); }
             }
             this.LightningStick.stopPacketCatcher();
+            // Taken out of the tray while the window system still runs, not later by its finalizer.
+            LightingStickIcon.Visible = false;
         }
 
         #region Defaults

@@ -106,6 +106,7 @@ namespace PriteVio.Tests
                 Assert.That(exit.Text, Is.EqualTo("Exit"));
                 exit.PerformClick();
                 Assert.That(form.IsDisposed, Is.True);
+                Assert.That(icon.Visible, Is.False, "taken out of the tray");
                 Assert.That(Ui.Get<bool>(form, "dataWorkerFinished") && Ui.Get<bool>(form, "commandSenderFinished"), Is.True);
                 Assert.That(Ui.Pump(() => !form.LightningStick.IsConnected()), Is.True);
             }
