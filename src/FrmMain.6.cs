@@ -904,6 +904,7 @@ namespace PriteVio
         {
             UseWaitCursor = true;
             dgvDiag.Rows.Clear();
+            currentMap = "Diag";
             // The diagnostic area is read in four requests at 0, 128, 256 and 384, which covers 4
             // × 128 = 512 positions. The diagnostic grid is cleared once before all four.
             sendQueue.Add("APPREADDIAG 0");
@@ -939,6 +940,7 @@ namespace PriteVio
                     line = File.ReadAllText(open.FileName).Replace("\r", string.Empty).Replace("\n", string.Empty).Split(delimiterChars, StringSplitOptions.RemoveEmptyEntries);
                     //store map text
                     currentMap = line[0];
+                    dgvAdv.Rows.Clear();
                     //catergory and value at start of array, incriments by two
                     for (int i = 1; i < line.Length; i += 2)
                     {

@@ -113,12 +113,13 @@ namespace PriteVio
         //@brief: Saves the selected item into mapChosen as 0, to indicate that the selector for the user in the Advanced GUI has chosen Diagnostic flags.
         private void cbAdvDiagnostic_CheckedChanged(object sender, EventArgs e)
         {
-            // Every map selector sends the same request and then disables the Global, PHY and
-            // Switch boxes, so only the first choice takes effect. The Diagnostic box itself is
-            // not disabled here. The 500 ms pause blocks the UI thread.
+            // Every map selector sets mapChosen before it sends the same request, so the reply is
+            // read for the box that was clicked, and then disables the Global, PHY and Switch
+            // boxes until that reply. The Diagnostic box itself is not disabled here. The 500 ms
+            // pause blocks the UI thread.
+            mapChosen = 0;
             sendQueue.Add("APPFLASHFLAGS");
             Thread.Sleep(500);
-            mapChosen = 0;
             disableControl(cbAdvGlobal);
             disableControl(cbAdvPHY);
             disableControl(cbAdvSwitch);
@@ -128,9 +129,9 @@ namespace PriteVio
         //@brief: Saves the selected item into mapChosen as 1, to indicate that the selector for the user in the Advanced GUI has chosen PHY flags.
         private void cbAdvPHY_CheckedChanged(object sender, EventArgs e)
         {
+            mapChosen = 1;
             sendQueue.Add("APPFLASHFLAGS");
             Thread.Sleep(500);
-            mapChosen = 1;
             disableControl(cbAdvGlobal);
             disableControl(cbAdvPHY);
             disableControl(cbAdvSwitch);
@@ -140,9 +141,9 @@ namespace PriteVio
         //@brief: Saves the selected item into mapChosen as 2, to indicate that the selector for the user in the Advanced GUI has chosen Switch flags.
         private void cbAdvSwitch_CheckedChanged(object sender, EventArgs e)
         {
+            mapChosen = 2;
             sendQueue.Add("APPFLASHFLAGS");
             Thread.Sleep(500);
-            mapChosen = 2;
             disableControl(cbAdvGlobal);
             disableControl(cbAdvPHY);
             disableControl(cbAdvSwitch);
@@ -152,9 +153,9 @@ namespace PriteVio
         //@brief: Saves the selected item into mapChosen as 3, to indicate that the selector for the user in the Advanced GUI has chosen Global flags.
         private void cbAdvGlobal_CheckedChanged(object sender, EventArgs e)
         {
+            mapChosen = 3;
             sendQueue.Add("APPFLASHFLAGS");
             Thread.Sleep(500);
-            mapChosen = 3;
             disableControl(cbAdvGlobal);
             disableControl(cbAdvPHY);
             disableControl(cbAdvSwitch);

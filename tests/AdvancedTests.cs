@@ -70,33 +70,24 @@ namespace PriteVio.Tests
         }
 
         [Test]
-        public void MapLoadsFromCsvOnlyWithThePassword()
+        public void MapLoadsFromCsvOnlyWithThePasswordInPlaceOfTheReadMap()
         {
+            Ui.Click(form, "button19_Click");
+            Ui.Reply(form, "APPREADGLOBALS", Values(57));
             string csv = Path.Combine(folder, "port.csv");
-            File.WriteAllText(csv, "Port,0,1234,1,ABCD,\n");
+            File.WriteAllText(csv, "Port,0,1234,1,ABCD,2,0002,3,0003,\n");
             Ui.Answering(DialogResult.OK, () => Ui.Click(form, "btnAdvLoad_Click"), Ui.Fill(csv, "guess"));
-            Assert.That(Grid("dgvAdv").Rows.Count, Is.EqualTo(0));
+            Assert.That(Grid("dgvAdv").Rows.Count, Is.EqualTo(59), "the read map stays");
 
             Ui.Answering(DialogResult.OK, () => Ui.Click(form, "btnAdvLoad_Click"), Ui.Fill(csv, Password));
-            Assert.That(Grid("dgvAdv").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value), Is.EqualTo(new[] { "1234", "ABCD" }));
+            Assert.That(Grid("dgvAdv").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value), Is.EqualTo(new[] { "1234", "ABCD", "0002", "0003" }));
             Assert.That(Ui.Get<TextBox>(form, "tbAdv").Text, Is.EqualTo("Switch Registers"));
+            Ui.Answering(DialogResult.OK, () => Ui.Click(form, "btnAdvFlash_Click"), Ui.Fill(password: Password));
+            Assert.That(Ui.Queue(form).Skip(1), Is.EqualTo(new[] { "FLASHERASE 60416", "APPWRITEFLASH 60416 1234,ABCD,0002,0003" + System.Environment.NewLine, "APPWRITEFLAGS 2 00" }));
         }
 
         [Test]
-        public void FlashFlagBoxAsksTheFlagsAndWritesItsChoice()
-        {
-            CheckBox global = Ui.Get<CheckBox>(form, "cbAdvGlobal");
-            global.Enabled = true;
-            global.Checked = true;
-            Assert.That(Ui.Queue(form), Is.EqualTo(new[] { "APPFLASHFLAGS" }));
-            Assert.That(global.Enabled, Is.False);
-            Assert.That(Ui.Reply(form, "APPFLASHFLAGS", "01,00,01,00"), Is.EqualTo(14));
-            Assert.That(Ui.Queue(form).Last(), Is.EqualTo("APPWRITEFLAGS 00 01"));
-            Assert.That(global.Enabled, Is.True);
-        }
-
-        [Test]
-        public void DiagnosticsReadFourPagesIntoTheGridAndSave()
+        public void DiagnosticsReadFourPagesIntoTheGridAndSaveAFileThatFlashRefuses()
         {
             Ui.Click(form, "btnAdvDiag_Click");
             Assert.That(Ui.Queue(form), Is.EqualTo(new[] { "APPREADDIAG 0", "APPREADDIAG 128", "APPREADDIAG 256", "APPREADDIAG 384" }));
@@ -114,7 +105,38 @@ namespace PriteVio.Tests
 
             string csv = Path.Combine(folder, "diag.csv");
             Ui.Answering(DialogResult.OK, () => Ui.Click(form, "btnDiagSave_Click"), Ui.Fill(csv));
-            Assert.That(File.ReadAllText(csv), Does.Contain(",A2,********,0,0100,1,0101,"));
+            Assert.That(File.ReadAllText(csv), Does.StartWith("Diag,A0,").And.Contain(",A2,********,0,0100,1,0101,"));
+
+            Ui.Answering(DialogResult.OK, () => Ui.Click(form, "btnAdvLoad_Click"), Ui.Fill(csv, Password));
+            var seen = Ui.Answering(DialogResult.OK, () => Ui.Click(form, "btnAdvFlash_Click"), Ui.Fill(password: Password));
+            Assert.That(seen.Last(), Does.Contain("Digital Diagnostics cannot be saved into flash"));
+            Assert.That(Ui.Queue(form).Length, Is.EqualTo(4), "nothing queued");
+        }
+    }
+
+    /// <summary>The flash-flag boxes on a window connected to a stick that answers at once.</summary>
+    public class FlashFlagTests : ConnectedTest
+    {
+        /// <summary>Ticks the box just before the command sender's next send, so the answer comes while its handler pauses.</summary>
+        void Tick(string box)
+        {
+            Assert.That(Ui.Pump(() => Ui.Queue(form).Length == 0, 30000), Is.True, "queue drained");
+            int sent = stick.CommandList().Length;
+            Assert.That(Ui.Pump(() => stick.CommandList().Length > sent), Is.True, "sender ticked");
+            Ui.Wait(700);
+            Ui.Get<CheckBox>(form, box).Checked = true;
+        }
+
+        [Test]
+        public void EachBoxWritesItsOwnFlagWithItsOwnState()
+        {
+            stick.Replies["APPFLASHFLAGS"] = "01,00,01,00";
+            Ui.Get<TabControl>(form, "tabControl2").SelectedTab = Ui.Get<TabPage>(form, "tbpgAdv");
+            Tick("cbAdvSwitch");
+            Assert.That(stick.Got("APPWRITEFLAGS 01 01"), Is.True, string.Join(";", stick.CommandList()));
+            Assert.That(Ui.Pump(() => Ui.Get<CheckBox>(form, "cbAdvPHY").Enabled), Is.True, "boxes enabled again");
+            Tick("cbAdvPHY");
+            Assert.That(stick.Got("APPWRITEFLAGS 00 01"), Is.True, string.Join(";", stick.CommandList()));
         }
     }
 }
