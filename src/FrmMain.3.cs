@@ -97,10 +97,10 @@ namespace PriteVio
                                 MessageBoxIcon.Warning);
                             this.tempStart = DateTime.Now;
                         }
-                        // With alertOneTimeFlag set, this quantity is disabled after its first
-                        // pass once the hold-off has elapsed, even if no threshold was crossed on
-                        // that pass.
-                        if (alertOneTimeFlag == true)
+                        // With alertOneTimeFlag set, this quantity is disabled once a message for
+                        // it has been shown on this pass, which is when its start time has just
+                        // moved; an in-range pass leaves it armed.
+                        if (alertOneTimeFlag == true && (DateTime.Now - this.tempStart).TotalMinutes < 2)
                         {
                             this.tempDisableFlag = true;
                         }
@@ -127,7 +127,7 @@ namespace PriteVio
                             MessageBox.Show("Low Voltage Warning Threshold Surpassed", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             this.voltStart = DateTime.Now;
                         }
-                        if (alertOneTimeFlag == true)
+                        if (alertOneTimeFlag == true && (DateTime.Now - this.voltStart).TotalMinutes < 2)
                         {
                             this.voltDisableFlag = true;
                         }
@@ -155,7 +155,7 @@ namespace PriteVio
                             MessageBox.Show("Low TX Bias Warning Threshold Surpassed", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             this.biasStart = DateTime.Now;
                         }
-                        if (alertOneTimeFlag == true)
+                        if (alertOneTimeFlag == true && (DateTime.Now - this.biasStart).TotalMinutes < 2)
                         {
                             this.biasDisableFlag = true;
                         }
@@ -183,7 +183,7 @@ namespace PriteVio
                             MessageBox.Show("Low TX Power Warning Threshold Surpassed", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             this.txStart = DateTime.Now;
                         }
-                        if (alertOneTimeFlag == true)
+                        if (alertOneTimeFlag == true && (DateTime.Now - this.txStart).TotalMinutes < 2)
                         {
                             this.txPowerDisableFlag = true;
                         }
@@ -211,7 +211,7 @@ namespace PriteVio
                             MessageBox.Show("Low RX Power Warning Threshold Surpassed", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             this.rxStart = DateTime.Now;
                         }
-                        if (alertOneTimeFlag == true)
+                        if (alertOneTimeFlag == true && (DateTime.Now - this.rxStart).TotalMinutes < 2)
                         {
                             this.rxPowerDisableFlag = true;
                         }

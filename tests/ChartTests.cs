@@ -9,9 +9,10 @@ namespace PriteVio.Tests
     public class ChartTests : ConnectedTest
     {
         const string Hot = "1Gb/s,FULL DUPLEX,UP,5,3,12,100Mb/s,HALF DUPLEX,DOWN,0,0,0,90,3.3,0.006,0.5,0.4";
+        const string HighVolts = "1Gb/s,FULL DUPLEX,UP,5,3,12,100Mb/s,HALF DUPLEX,DOWN,0,0,0,41.5,3.8,0.006,0.5,0.4";
 
         [Test]
-        public void ChartPlotsTheChosenSeriesWithThresholdLinesAndAlerts()
+        public void ChartPlotsTheChosenSeriesWithThresholdLinesAndAlertsShownAsChosen()
         {
             ChartControl chart = Ui.Get<ChartControl>(form, "chartFT");
             XYDiagram diagram = (XYDiagram)chart.Diagram;
@@ -25,6 +26,11 @@ namespace PriteVio.Tests
             Ui.Click(form, "btnChartGo_Click");
             Assert.That(Ui.Pump(() => chart.Series["Temperature"].Points.Count > 1), Is.True, "points plotted");
             Assert.That(Ui.Answering(DialogResult.OK, () => Ui.Reply(form, "APPDASHBOARD", Hot)), Is.Empty, "alerts disabled");
+            Ui.Get<ComboBox>(form, "cmbChartBehavior").SelectedIndex = 1;
+            Assert.That(Ui.Answering(DialogResult.OK, () => Ui.Reply(form, "APPDASHBOARD", stick.Replies["APPDASHBOARD"])), Is.Empty, "in range");
+            var once = Ui.Answering(DialogResult.OK, () => { Ui.Reply(form, "APPDASHBOARD", HighVolts); Ui.Reply(form, "APPDASHBOARD", HighVolts); });
+            Assert.That(once, Has.Count.EqualTo(1), "shown once: " + string.Join(";", once));
+            StringAssert.Contains("High Voltage Alarm Threshold Surpassed", once[0]);
             Ui.Get<ComboBox>(form, "cmbChartBehavior").SelectedIndex = 0;
             var seen = Ui.Answering(DialogResult.OK, () => Ui.Reply(form, "APPDASHBOARD", Hot));
             Assert.That(seen, Has.Count.EqualTo(1), "only the temperature is out of its bands: " + string.Join(";", seen));
