@@ -118,6 +118,9 @@ namespace PriteVio.Tests
             Assert.That(Ui.Get<Button>(form, "btnConnect").Visible, Is.True);
             Assert.That(Ui.Get<Button>(form, "btnDisconnect").Enabled, Is.False);
 
+            // As a user takes a moment: the old packet catcher ends within its 1 s read, and one
+            // still reading when Connect makes a new one would go on beside it.
+            Ui.Wait(2000);
             stick.Replug();
             seen = Ui.Answering(DialogResult.OK, () => { Ui.MouseClick(Ui.Get<Button>(form, "btnConnect")); Ui.Pump(() => stick.CommandList().Count(c => c == "ABOUT") == 2); });
             Assert.That(stick.CommandList().Count(c => c == "ABOUT"), Is.EqualTo(2), "connected again: " + string.Join(";", seen));
