@@ -209,6 +209,8 @@ namespace PriteVio.Tests
     /// </summary>
     public sealed class FakeStick : IDisposable
     {
+        // A fixed port, not 0: Mono's Stop binds the listener again to the endpoint it was given,
+        // so Replug listens where the program looks only if that endpoint names the port.
         readonly TcpListener listener = new TcpListener(IPAddress.Loopback, Ui.FreePort());
         TcpClient client;
         readonly object sync = new object();
