@@ -264,7 +264,7 @@ namespace PriteVio
                 return;
             try
             {
-                if (dgvAdv.InvokeRequired)
+                if (dgvDiag.InvokeRequired)
                     BeginInvoke(new AdvDel(updateDiag), address, data);
                 else
                 {

@@ -89,6 +89,11 @@ namespace PriteVio.Tests
         [Test]
         public void DiagnosticsReadFourPagesIntoTheGridAndSaveAFileThatFlashRefuses()
         {
+            // As a user: the Diagnostics tab, never the Advanced tab, and the reply read on the data worker's thread.
+            Ui.Get<TabControl>(form, "tabControl2").SelectedTab = Ui.Get<TabPage>(form, "tbpgDiag");
+            Application.DoEvents();
+            var adders = new System.Collections.Generic.HashSet<int>();
+            Grid("dgvDiag").RowsAdded += (s, e) => adders.Add(System.Threading.Thread.CurrentThread.ManagedThreadId);
             Ui.Click(form, "btnAdvDiag_Click");
             Assert.That(Ui.Queue(form), Is.EqualTo(new[] { "APPREADDIAG 0", "APPREADDIAG 128", "APPREADDIAG 256", "APPREADDIAG 384" }));
             PacketData pkt = new PacketData();
@@ -99,8 +104,11 @@ namespace PriteVio.Tests
                 code = pkt.ParsePacket(Values(128, page * 128));
             }
             Assert.That(code, Is.EqualTo(13));
-            Ui.Call(form, "Receive", pkt, code);
-            Assert.That(Grid("dgvDiag").Rows.Count, Is.EqualTo(2 + 512));
+            var worker = new System.Threading.Thread(() => Ui.Call(form, "Receive", pkt, code));
+            worker.Start();
+            worker.Join();
+            Assert.That(Ui.Pump(() => Grid("dgvDiag").Rows.Count == 2 + 512), Is.True);
+            Assert.That(adders, Is.EqualTo(new[] { System.Threading.Thread.CurrentThread.ManagedThreadId }), "rows added on the window's thread");
             Assert.That(Grid("dgvDiag").Rows[258].Cells[1].Value, Is.EqualTo("0100"));
 
             string csv = Path.Combine(folder, "diag.csv");
