@@ -689,7 +689,10 @@ namespace PriteVio
                 var boxname = TextByName[name];
                 if (name.Equals("fiberUpTime"))
                 {
-                    if (txtFTTXPow.Text.Equals("LO") || Convert.ToDouble(txtFTTXPow.Text) < -20.00 ||txtFTDetect.Text.Equals("OFF"))
+                    // An empty TX power box, before the first fiber reading, is no reading and
+                    // leaves the uptime as it is.
+                    double txPow;
+                    if (txtFTTXPow.Text.Equals("LO") || (double.TryParse(txtFTTXPow.Text, out txPow) && txPow < -20.00) ||txtFTDetect.Text.Equals("OFF"))
                     {
                         value = "0:00:00";
                     }

@@ -204,7 +204,9 @@ namespace PriteVio
                 {
                     if (name.Equals("fiberstatus") == true)
                     {
-                        if (txtFTTXPow.Text.Equals("LO") || Convert.ToDouble(txtFTTXPow.Text) < -20 || txtFTDetect.Text.Equals("OFF"))
+                        // As in updateText: an empty TX power box is no reading.
+                        double txPow;
+                        if (txtFTTXPow.Text.Equals("LO") || (double.TryParse(txtFTTXPow.Text, out txPow) && txPow < -20) || txtFTDetect.Text.Equals("OFF"))
                         {
                             duplex = "HALF DPLX";
                             link = "DOWN";
@@ -345,7 +347,9 @@ namespace PriteVio
             {
                 MessageBox.Show("Exception:" + e, "Exception caught",
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
-                updateLog(DateTime.Now.ToString(), "ERROR", "Application", string.Format("Application: Exception caught in updateLog: {0}", e));
+                // A disposed window has no log left to write to.
+                if (!IsDisposed)
+                    updateLog(DateTime.Now.ToString(), "ERROR", "Application", string.Format("Application: Exception caught in updateLog: {0}", e));
             }
         }
 
@@ -646,6 +650,7 @@ namespace PriteVio
                         sw.WriteLine(sb);
                     }
                 }
+                save.Dispose();
             }
             else
             {

@@ -618,6 +618,8 @@ namespace PriteVio
                     warningLowLine.AxisValue = rxPowerWarnLo;
                 }
             }
+            else
+                UseWaitCursor = false;
         }
         //changes graph to voltage selection
         private void rbVolt_CheckedChanged(object sender, EventArgs e)
@@ -941,8 +943,9 @@ namespace PriteVio
                     //store map text
                     currentMap = line[0];
                     dgvAdv.Rows.Clear();
-                    //catergory and value at start of array, incriments by two
-                    for (int i = 1; i < line.Length; i += 2)
+                    //catergory and value at start of array, incriments by two; a last address
+                    //with no value is left out
+                    for (int i = 1; i + 1 < line.Length; i += 2)
                     {
                         updateAdv(line[i], line[i + 1]);
                     }

@@ -163,8 +163,9 @@ namespace PriteVio
             byte flowControl = 0;
             byte mute = 0;
 
-            // A new worker is created on every call. The loop reads the PacketCatcher field, so an
-            // earlier worker that is still running watches this new worker's cancellation flag.
+            // A new worker is created on every call. Each loop watches its own cancellation flag
+            // and reads and closes only the handle it was started with, so an earlier worker that
+            // is still running ends on its own without touching the new connection.
             PacketCatcher = new System.ComponentModel.BackgroundWorker();
             PacketCatcher.WorkerSupportsCancellation = true;
             PacketCatcher.DoWork += new System.ComponentModel.DoWorkEventHandler(PacketCatcher_DoWork);
@@ -207,7 +208,13 @@ namespace PriteVio
                     if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_SetUartConfig(monitor, readOnlyBaud, bits, flowControl, parity, mute) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS &&
                         SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_SetTimeouts(monitor, 1000, 1000) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS)
                     {
-                        PacketCatcher.RunWorkerAsync();
+                        PacketCatcher.RunWorkerAsync(monitor);
+                    }
+                    else
+                    {
+                        DisconnectFromDevice();
+                        PacketCatcher.Dispose();
+                        return false;
                     }
                 }
                 else
@@ -232,14 +239,14 @@ namespace PriteVio
         /// <returns></returns>
         public bool DisconnectFromDevice()
         {
-            // The handle is zeroed only when the flush and close both succeed. Always returns
-            // true.
+            // The close runs even when the flush fails; the handle is zeroed only when both
+            // succeed. Always returns true.
             bool open = false;
             if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_IsOpened(monitor, ref open) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS)
             {
                 if (open)
                 {
-                    if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_FlushBuffers(monitor, true, true) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS &&
+                    if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_FlushBuffers(monitor, true, true) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS &
                         SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_Close(monitor) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS &&
                         monitor != IntPtr.Zero)
                     {
@@ -273,6 +280,8 @@ namespace PriteVio
         {
             bool open = false;
             string packetBuffer = "";
+            System.ComponentModel.BackgroundWorker catcher = (System.ComponentModel.BackgroundWorker)sender;
+            IntPtr handle = (IntPtr)e.Argument;
 
             // Reading one byte per call lets the loop see the CR exactly at the end of a packet.
             uint readLength = 1;
@@ -286,22 +295,22 @@ namespace PriteVio
                 System.Threading.Thread.CurrentThread.Name = "PacketCatcher";
             }
 
-            while (!PacketCatcher.CancellationPending)
+            while (!catcher.CancellationPending)
             {
                 // Clearing first makes a timed-out read yield 0x00 rather than repeating the
                 // previous byte.
                 Array.Clear(dataBuffer, 0, dataBuffer.Length);
-                if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_IsOpened(monitor, ref open) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS && !PacketCatcher.CancellationPending)
+                if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_IsOpened(handle, ref open) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS && !catcher.CancellationPending)
                 {
-                    if (open && !PacketCatcher.CancellationPending)
+                    if (open && !catcher.CancellationPending)
                     {
                         //Read data from HID port.
-                        int result = SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_Read(monitor, dataBuffer, readLength, ref numBytesRead);
+                        int result = SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_Read(handle, dataBuffer, readLength, ref numBytesRead);
                         // Timeouts count as success so the loop keeps polling; numBytesRead is 0
                         // then.
                         if ((result == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS) || (result == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_READ_TIMED_OUT))
                         {
-                            if (!PacketCatcher.CancellationPending)
+                            if (!catcher.CancellationPending)
                             {
                                 // Checked per byte. Switching to bootloader mode mid-packet
                                 // overwrites the text gathered so far.
@@ -309,7 +318,7 @@ namespace PriteVio
                                 {
                                     if (System.Text.Encoding.UTF8.GetString(dataBuffer).Equals("\r"))
                                     {
-                                        if (numBytesRead > 0 && !PacketCatcher.CancellationPending)
+                                        if (numBytesRead > 0 && !catcher.CancellationPending)
                                         {
                                             ReceivePacket(packetBuffer);
                                             packetBuffer = "";
@@ -323,10 +332,10 @@ namespace PriteVio
                                 else
                                 {
                                     // Each byte goes out alone as two lowercase hex digits, e.g.
-                                    // 0x0A becomes "0a". "00", which is also what a timeout gives,
-                                    // is not forwarded.
+                                    // 0x0A becomes "0a". A timeout, which reads no byte, is not
+                                    // forwarded; a real 0x00 byte is, as "00".
                                     packetBuffer = ByteArrayToString(dataBuffer);
-                                    if (!packetBuffer.Equals("00"))
+                                    if (numBytesRead > 0)
                                     {
                                         BootloaderDataReceived(packetBuffer);
                                     }
@@ -337,8 +346,12 @@ namespace PriteVio
                     }
                 }
             }
-            // The worker closes the device itself after cancellation but does not dispose itself.
-            DisconnectFromDevice();
+            // The worker closes its device itself after cancellation but does not dispose itself.
+            // A newer connection's handle is left to its own worker.
+            if (handle == monitor)
+                DisconnectFromDevice();
+            else
+                SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_Close(handle);
         }
 
         public void setSendFlag(bool set)

@@ -115,6 +115,8 @@ namespace PriteVio
                         serialPort.Dispose();
                         return true;
                     }
+                    // A port whose name is gone, such as an unplugged adapter, is still released.
+                    serialPort.Dispose();
                 }
                 catch (Exception)
                 {

@@ -1053,10 +1053,12 @@ namespace PriteVio
 		/// <summary>
 		/// Sorting Advanced older page
 		/// </summary>
-		private void setDataAdvGlobal()
+		private bool setDataAdvGlobal()
 		{
 			// The reply must carry at least 57 fields: 31 device-control values, then 26
 			// LED-control values from field 31. Extra fields are ignored.
+			if (recData.Length < 57)
+				return false;
 			for (int i = 0; i <= 30; i++)
 			{
 				advGlobal1[i] = recData[i];
@@ -1065,15 +1067,18 @@ namespace PriteVio
 			{
 				advGlobal2[i] = recData[i + 31];
 			}
+			return true;
 		}
 		
 		/// <summary>
 		/// sorting advanced older page
 		/// </summary>
-		private void setDataAdvPort()
+		private bool setDataAdvPort()
 		{
 			// The reply must carry at least 50 fields: 25 copper values, then 25 fiber values
 			// starting at field 25.
+			if (recData.Length < 50)
+				return false;
 			for (int i = 0; i <= 24; i++)
 			{
 				advPortCop[i] = recData[i];
@@ -1082,15 +1087,18 @@ namespace PriteVio
 			{
 				advPortFib[i] = recData[i + 25];
 			}
+			return true;
 		}
 		
 		/// <summary>
 		/// Sorting advancecd older page
 		/// </summary>
-		private void setDataAdvPHY()
+		private bool setDataAdvPHY()
 		{
 			// The reply must carry at least 41 fields: 22 copper values, then 19 fiber values
 			// starting at field 22.
+			if (recData.Length < 41)
+				return false;
 			for (int i = 0; i <= 21; i++)
 			{
 				advPHYCop[i] = recData[i];
@@ -1099,6 +1107,7 @@ namespace PriteVio
 			{
 				advPHYFib[i] = recData[i + 22];
 			}
+			return true;
 		}
 
 		/// <summary>
@@ -1393,28 +1402,30 @@ namespace PriteVio
 				return -1;
 			}
 
-			// These three sorters have no length check. A short reply throws
-			// IndexOutOfRangeException before the flag is cleared, so the flag stays set for the
-			// next packet.
+			// These three sorters take a reply at least as long as they need; a shorter one
+			// returns -1 with the flag cleared.
 			if (appAdvGlobalFlag)
 			{
-				setDataAdvGlobal();
 				appAdvGlobalFlag = false;
-				return 10;
+				if (setDataAdvGlobal())
+					return 10;
+				return -1;
 			}
 
 			if (appAdvPortFlag)
 			{
-				setDataAdvPort();
 				appAdvPortFlag = false;
-				return 11;
+				if (setDataAdvPort())
+					return 11;
+				return -1;
 			}
 
 			if (appAdvPHYFlag)
 			{
-				setDataAdvPHY();
 				appAdvPHYFlag = false;
-				return 12;
+				if (setDataAdvPHY())
+					return 12;
+				return -1;
 			}
 
 			// The result of setDataAdvDiag is ignored. A reply that is not 128 fields long leaves

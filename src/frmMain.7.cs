@@ -178,9 +178,10 @@ namespace PriteVio
                 if ((appender.Name.CompareTo(appenderName) == 0) && (appender is log4net.Appender.FileAppender))
                 {
                     log4net.Appender.FileAppender fileAppender = (log4net.Appender.FileAppender)appender;
-                    // Only file appenders whose name matches exactly are touched. ActivateOptions
-                    // has to follow so that the new File value is opened.
-                    fileAppender.File = Path.Combine(fileAppender.File, newFilename);
+                    // Only file appenders whose name matches exactly are touched. A bare name goes
+                    // in the current log file's folder; a full path is taken as it is.
+                    // ActivateOptions has to follow so that the new File value is opened.
+                    fileAppender.File = Path.Combine(Path.GetDirectoryName(fileAppender.File), newFilename);
                     fileAppender.ActivateOptions();
                 }
             }

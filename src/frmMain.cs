@@ -607,7 +607,7 @@ namespace PriteVio
                 // window can be enlarged.
                 this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Sizable;
                 this.MinimumSize = new System.Drawing.Size(636, 895);
-                this.MinimumSize = new System.Drawing.Size(636, 1200);
+                this.MaximumSize = new System.Drawing.Size(636, 1200);
             }
             WindowState = FormWindowState.Normal;
             updateLog(System.DateTime.Now.ToString(), "INFO", "Application", "Application started");
@@ -630,7 +630,7 @@ namespace PriteVio
         {
             try
             {
-                WebRequest.Create(url).GetResponse();
+                WebRequest.Create(url).GetResponse().Close();
             }
             catch (Exception)
             {

@@ -352,11 +352,12 @@ namespace PriteVio {
         // Force disconnect the Lightning Stick if device is unplugged while open in the application
         public void forcedDisconnect() {
 
-            // Read once, so the cancel block and the dispose block below act on the same state
-            // even if the connection drops in between.
+            // Read once, so the dispose block below acts on the state the cancel block saw even if
+            // the connection drops in between. The workers are cancelled too when the stick has
+            // already gone while they still run, as when DataWorker finds it unplugged.
             bool connected = LightningStick.IsConnected();
 
-            if (connected) {
+            if (connected || !dataWorkerFinished) {
 
                 DataWorker.CancelAsync();
                 commandSender.CancelAsync();
@@ -373,15 +374,22 @@ namespace PriteVio {
             updateDisconnect(btnConnect);
             updateDisconnect(btnFPCRead);
             updateDisconnect(btnFPCSave);
+            updateDisconnect(btnFPCSet);
             updateDisconnect(btnFTRead);
             updateDisconnect(btnFTAlarmRead);
             updateDisconnect(btnFTAlarmWrite);
+            updateDisconnect(btnFTAlarmSave);
+            updateDisconnect(cbFTTXDisable1);
+            updateDisconnect(cbFTTXDisable2);
             updateDisconnect(btnCPRead);
             updateDisconnect(btnCPSave);
+            updateDisconnect(btnCPSet);
             updateDisconnect(btnCPCRead);
             updateDisconnect(btnCPCSave);
+            updateDisconnect(btnCPCSet);
             updateDisconnect(btnStatClear);
             updateDisconnect(btnStatRefresh);
+            updateDisconnect(btnStatRefreshSet);
             updateDisconnect(btnVCTRun);
             updateDisconnect(rbBias);
             updateDisconnect(rbTemp);
@@ -476,15 +484,16 @@ namespace PriteVio {
                 // If device is connected, let it do its thing
                 if (LightningStick.IsConnected()) {
 
-                    // Every 2 seconds, request the up to date data.
-                    if (DateTime.Compare(DateTime.Now, now) > 0) {
+                    // Every 2 seconds, request the up to date data, unless a request is still
+                    // waiting in the queue; a stick slower than that would fill it.
+                    if (DateTime.Compare(DateTime.Now, now) > 0 && !sendQueue.Contains("APPDASHBOARD")) {
 
                         sendQueue.Add("APPDASHBOARD");
                         now = DateTime.Now.AddSeconds(2);
                     }
 
                     // Refreshes the stats data based on the refreshRate
-                    if (DateTime.Compare(DateTime.Now, statNow) > 0 && statsVisible) {
+                    if (DateTime.Compare(DateTime.Now, statNow) > 0 && statsVisible && !sendQueue.Contains("APPSTATS")) {
 
                         sendQueue.Add("APPSTATS");
                         // statRefreshRate is in seconds; for example, 10 queues APPSTATS at most
@@ -514,8 +523,8 @@ namespace PriteVio {
                     }
 
                     updateLog(DateTime.Now.ToString(), "ERROR", "Application", "Serial connection disconnected unexpectedly");
-                    // When IsConnected is still false inside forcedDisconnect, it skips cancelling
-                    // the other workers and skips disposing the queue and the catcher.
+                    // When IsConnected is still false inside forcedDisconnect, it cancels the other
+                    // workers but skips disposing the queue and the catcher.
                     forcedDisconnect();
                 }
             }

@@ -40,6 +40,10 @@ namespace PriteVio.Tests
             Ui.Answering(DialogResult.OK, () => Ui.Click(form, "btnLog_Click"), Ui.Fill(file));
             Assert.That(File.ReadAllLines(file), Is.EqualTo(Ui.LogRows(form).Select(r => r[0] + " " + r[1] + " " + r[2] + ": " + r[3])));
             Assert.That(File.ReadAllText(file), Does.Contain(" INFO Application: Application started"));
+
+            FrmMain.ChangeFilePath("LogFileAppender", "renamed.txt");
+            var appender = (log4net.Appender.FileAppender)log4net.LogManager.GetRepository().GetAppenders().First(a => a.Name == "LogFileAppender");
+            Assert.That(appender.File, Is.EqualTo(Path.Combine(folder, "renamed.txt")), "a bare name stays in the log's folder");
         }
 
         [Test]
@@ -67,6 +71,12 @@ namespace PriteVio.Tests
             Assert.That(queued[2], Does.StartWith("APPWRITEFLASH 61448 0004,"));
             Assert.That(queued.Last(), Is.EqualTo("APPWRITEFLAGS 3 00"));
             Assert.That(queued.Length, Is.EqualTo(1 + 14 + 1));
+
+            // A short reply is refused and leaves no page pending for the next packet.
+            PacketData pkt = new PacketData();
+            pkt.ParsePacket("APPREADGLOBALS");
+            Assert.That(pkt.ParsePacket(Values(56)), Is.EqualTo(-1));
+            Assert.That(pkt.ParsePacket(Values(57)), Is.EqualTo(-3));
         }
 
         [Test]
@@ -84,6 +94,11 @@ namespace PriteVio.Tests
             Assert.That(Ui.Get<TextBox>(form, "tbAdv").Text, Is.EqualTo("Switch Registers"));
             Ui.Answering(DialogResult.OK, () => Ui.Click(form, "btnAdvFlash_Click"), Ui.Fill(password: Password));
             Assert.That(Ui.Queue(form).Skip(1), Is.EqualTo(new[] { "FLASHERASE 60416", "APPWRITEFLASH 60416 1234,ABCD,0002,0003" + System.Environment.NewLine, "APPWRITEFLAGS 2 00" }));
+
+            // A last address with no value is left out.
+            File.WriteAllText(csv, "Port,0,1234,1,\n");
+            Ui.Answering(DialogResult.OK, () => Ui.Click(form, "btnAdvLoad_Click"), Ui.Fill(csv, Password));
+            Assert.That(Grid("dgvAdv").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value), Is.EqualTo(new[] { "1234" }));
         }
 
         [Test]

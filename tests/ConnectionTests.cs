@@ -60,6 +60,11 @@ namespace PriteVio.Tests
         [Test]
         public void DashboardShowsStatusColoursAndUptime()
         {
+            // Before the first fiber reading the TX power box is empty.
+            Ui.Get<TextBox>(form, "txtFTTXPow").Text = "";
+            Assert.That(Ui.Reply(form, "APPDASHBOARD", stick.Replies["APPDASHBOARD"]), Is.EqualTo(2));
+            Assert.That(Ui.Get<TextBox>(form, "fiberUpTime").Text, Is.EqualTo("12:3:5"));
+
             TextBox fiber = Ui.Get<TextBox>(form, "fiberstatus");
             Assert.That(Ui.Pump(() => fiber.Text == "1Gb/s FULL DUPLEX", 30000), Is.True, fiber.Text);
             Assert.That(fiber.BackColor, Is.EqualTo(Color.LawnGreen));
@@ -67,6 +72,11 @@ namespace PriteVio.Tests
             Assert.That(copper.Text, Is.EqualTo("100Mb/s HALF DUPLEX"));
             Assert.That(copper.BackColor, Is.EqualTo(Color.Crimson));
             Assert.That(Ui.Get<TextBox>(form, "fiberUpTime").Text, Is.EqualTo("12:3:5"));
+
+            // A stick that only echoes holds each command its full 5 s: one dashboard request waits at a time.
+            stick.Replies.Clear();
+            Ui.Wait(8000);
+            Assert.That(Ui.Queue(form).Count(c => c == "APPDASHBOARD"), Is.LessThanOrEqualTo(1));
         }
 
         int[] Selected(params string[] combos)
@@ -117,6 +127,7 @@ namespace PriteVio.Tests
             Assert.That(seen.Any(s => s.Contains("Not Connected to Lightning Stick")), string.Join(";", seen));
             Assert.That(Ui.Get<Button>(form, "btnConnect").Visible, Is.True);
             Assert.That(Ui.Get<Button>(form, "btnDisconnect").Enabled, Is.False);
+            Assert.That(Ui.Pump(() => Ui.Get<bool>(form, "commandSenderFinished")), Is.True, "the command sender stopped");
 
             // As a user takes a moment: the old packet catcher ends within its 1 s read, and one
             // still reading when Connect makes a new one would go on beside it.

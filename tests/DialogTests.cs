@@ -94,13 +94,13 @@ namespace PriteVio.Tests
                     Ui.Find(dialog, "txtFile").Text = file;
                     ((Button)Ui.Find(dialog, "btnStart")).PerformClick();
                     Ui.Pump(() => stick.Bytes.Count == firmware.Length);
-                    stick.Send("\u0006\u004f");
+                    stick.Send("\u0006\u0000\u004f");
                     Ui.Pump(() => Ui.Find(dialog, "txtReceived").Text.Contains("4f"));
                     shown = Ui.Find(dialog, "txtReceived").Text;
                     status = Ui.Find(dialog, "lblStatus").Text;
                 });
                 Assert.That(stick.Bytes, Is.EqualTo(firmware));
-                Assert.That(shown.Trim(), Is.EqualTo("06 4f"));
+                Assert.That(shown.Trim(), Is.EqualTo("06 00 4f"));
                 Assert.That(status, Is.EqualTo("5 bytes sent."));
 
                 // Bootloader mode is off again: a later Connect talks text.

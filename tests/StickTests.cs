@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using NUnit.Framework;
 
 namespace PriteVio.Tests
@@ -30,6 +31,15 @@ namespace PriteVio.Tests
                 Assert.That(handler.sendData("APPDASHBOARD"), Is.True);
                 Assert.That(Ui.Pump(() => { lock (seen) return seen.Count == 4; }), string.Join(" ", seen));
                 Assert.That(seen, Is.EqualTo(new[] { "0:", "1:2.0.1/RevB", "0:", "2:1Gb/s/12:3:5/DOWN" }));
+
+                // Connected again at once: the old catcher ends on its own and leaves the new handle alone.
+                handler.stopPacketCatcher();
+                Assert.That(handler.ConnectToDevice(stick.Endpoint), Is.True);
+                Assert.That(Ui.Pump(() => stick.Open == 1, 3000), Is.True, "the old handle is closed");
+                Assert.That(handler.IsConnected(), Is.True);
+                Assert.That(handler.sendData("ABOUT"), Is.True);
+                Assert.That(Ui.Pump(() => { lock (seen) return seen.Count == 6; }), string.Join(" ", seen));
+                Assert.That(seen.Skip(4), Is.EqualTo(new[] { "0:", "1:2.0.1/RevB" }));
 
                 stick.Unplug();
                 Assert.That(Ui.Pump(() => !handler.IsConnected()), Is.True);

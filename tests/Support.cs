@@ -217,6 +217,8 @@ namespace PriteVio.Tests
         public readonly List<string> Commands = new List<string>();
         public readonly List<byte> Bytes = new List<byte>();
         public readonly Dictionary<string, string> Replies = new Dictionary<string, string>();
+        /// <summary>Connections that the program holds open.</summary>
+        public int Open;
 
         public FakeStick()
         {
@@ -238,6 +240,7 @@ namespace PriteVio.Tests
                 {
                     TcpClient next = listener.AcceptTcpClient();
                     client = next;
+                    Interlocked.Increment(ref Open);
                     new Thread(() => Talk(next)) { IsBackground = true }.Start();
                 }
             }
@@ -277,6 +280,7 @@ namespace PriteVio.Tests
             catch (Exception)
             {
             }
+            Interlocked.Decrement(ref Open);
         }
 
         /// <summary>Sends to the connection opened last.</summary>
