@@ -17,7 +17,7 @@ namespace PriteVio
         private string[] identifiers = { "APPOLD", "", "", "", "", "", "", "" };
         private System.Collections.Generic.Dictionary<string, string> results =
             new System.Collections.Generic.Dictionary<string, string>();
-        private IntPtr monitor;
+        private IntPtr deviceHandle;
         private System.ComponentModel.BackgroundWorker PacketCatcher;
         private bool sendFlag = false;
         private bool bootloader = false;
@@ -25,10 +25,10 @@ namespace PriteVio
         public bool COMbusy = false;
 
         //Events
-        public delegate void DataPacketReceivedDelegate(PacketData pkt, int test);
+        public delegate void DataPacketReceivedDelegate(PacketData pkt, int code);
         public DataPacketReceivedDelegate OnDataReceived = null;
-        public delegate void BootloaderPacketReceiveDelgate(string pkt);
-        public BootloaderPacketReceiveDelgate BootloaderDataReceived = null;
+        public delegate void BootloaderPacketReceivedDelegate(string pkt);
+        public BootloaderPacketReceivedDelegate BootloaderDataReceived = null;
 
         /// <summary>
         /// Runs on the PacketCatcher worker thread, so both delegates are invoked off the UI
@@ -96,16 +96,15 @@ namespace PriteVio
             // Appends a CR and encodes as UTF-8, e.g. "ver" becomes the 4 bytes 76 65 72 0D.
             // Returns false if the handle is not open or the write fails.
             bool open = false;
-            if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_IsOpened(monitor, ref open) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS)
+            if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_IsOpened(deviceHandle, ref open) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS)
             {
                 if (open)
                 {
                     cmdPacketReceived = false;
                     /*System-level commands*/
-                    string command = cmd + "\r";
-                    byte[] data = System.Text.Encoding.UTF8.GetBytes(command);
+                    byte[] data = System.Text.Encoding.UTF8.GetBytes(cmd + "\r");
                     uint sentLength = 0;
-                    if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_Write(monitor,
+                    if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_Write(deviceHandle,
                                                                data,
                                                                Convert.ToUInt32(data.Length),
                                                                ref sentLength) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS)
@@ -124,13 +123,13 @@ namespace PriteVio
         public bool sendData(byte[] cmd)
         {
             bool open = false;
-            if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_IsOpened(monitor, ref open) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS)
+            if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_IsOpened(deviceHandle, ref open) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS)
             {
                 if (open)
                 {
                     cmdPacketReceived = false;
                     uint sentLength = 0;
-                    if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_Write(monitor,
+                    if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_Write(deviceHandle,
                                                                cmd,
                                                                Convert.ToUInt32(cmd.Length),
                                                                ref sentLength) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS)
@@ -150,18 +149,18 @@ namespace PriteVio
         /// <returns>bool</returns>
         public bool ConnectToDevice(string serialName)
         {
-            uint deviceNum = 0;
-            System.Text.StringBuilder serialPath = new System.Text.StringBuilder(260);
+            uint numDevices = 0;
+            System.Text.StringBuilder serialString = new System.Text.StringBuilder(260);
             bool open = false;
 
-            monitor = new System.IntPtr();
+            deviceHandle = new System.IntPtr();
 
             //Read the the Lightning Stick
-            uint readOnlyBaud = 19200;
-            byte bits = 3;
+            uint baudRate = (uint)LightningStickPreferences.Baudrate;
+            byte dataBits = 3;
+            byte stopBits = 0;
             byte parity = 0;
             byte flowControl = 0;
-            byte mute = 0;
 
             // A new worker is created on every call. Each loop watches its own cancellation flag
             // and reads and closes only the handle it was started with, so an earlier worker that
@@ -170,26 +169,26 @@ namespace PriteVio
             PacketCatcher.WorkerSupportsCancellation = true;
             PacketCatcher.DoWork += new System.ComponentModel.DoWorkEventHandler(PacketCatcher_DoWork);
 
-            if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_IsOpened(monitor, ref open) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS)
+            if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_IsOpened(deviceHandle, ref open) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS)
             {
                 open = true;
             }
 
             // The index x counts only devices with this vendor/product pair, so GetString and Open
             // must be given the same pair.
-            if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_GetNumDevices(ref deviceNum, 0x10C4, 0xEA80) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS)
+            if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_GetNumDevices(ref numDevices, 0x10C4, 0xEA80) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS)
             {
 
-                for (uint x = 0; x < deviceNum; x++)
+                for (uint x = 0; x < numDevices; x++)
                 {
-                    if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_GetString(x, 0x10C4, 0xEA80, serialPath, 4) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS)
+                    if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_GetString(x, 0x10C4, 0xEA80, serialString, 4) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS)
                     {
                         // Exact, case-sensitive match on the string for option 4, and the first
                         // match wins.
-                        if (serialName.Equals(serialPath.ToString()))
+                        if (serialName.Equals(serialString.ToString()))
                         {
                             // The result is not checked here; the IsOpened call below decides.
-                            SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_Open(ref monitor, x, 0x10C4, 0xEA80);
+                            SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_Open(ref deviceHandle, x, 0x10C4, 0xEA80);
                             break;
                         }
                     }
@@ -198,17 +197,17 @@ namespace PriteVio
 
             try
             {
-                if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_IsOpened(monitor, ref open) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS)
+                if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_IsOpened(deviceHandle, ref open) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS)
                 {
                     if (!open)
                     {
                         return false;
                     }
 
-                    if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_SetUartConfig(monitor, readOnlyBaud, bits, flowControl, parity, mute) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS &&
-                        SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_SetTimeouts(monitor, 1000, 1000) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS)
+                    if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_SetUartConfig(deviceHandle, baudRate, dataBits, parity, stopBits, flowControl) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS &&
+                        SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_SetTimeouts(deviceHandle, 1000, 1000) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS)
                     {
-                        PacketCatcher.RunWorkerAsync(monitor);
+                        PacketCatcher.RunWorkerAsync(deviceHandle);
                     }
                     else
                     {
@@ -242,15 +241,15 @@ namespace PriteVio
             // The close runs even when the flush fails; the handle is zeroed only when both
             // succeed. Always returns true.
             bool open = false;
-            if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_IsOpened(monitor, ref open) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS)
+            if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_IsOpened(deviceHandle, ref open) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS)
             {
                 if (open)
                 {
-                    if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_FlushBuffers(monitor, true, true) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS &
-                        SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_Close(monitor) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS &&
-                        monitor != IntPtr.Zero)
+                    if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_FlushBuffers(deviceHandle, true, true) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS &
+                        SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_Close(deviceHandle) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS &&
+                        deviceHandle != IntPtr.Zero)
                     {
-                        monitor = IntPtr.Zero;
+                        deviceHandle = IntPtr.Zero;
                     }
                 }
 
@@ -263,11 +262,11 @@ namespace PriteVio
         public bool IsConnected()
         {
             bool open = false;
-            System.Text.StringBuilder serialPath = new System.Text.StringBuilder(260);
-            uint pathSize = 4;
-            if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_IsOpened(monitor, ref open) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS)
+            System.Text.StringBuilder serialString = new System.Text.StringBuilder(260);
+            uint options = 4;
+            if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_IsOpened(deviceHandle, ref open) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS)
             {
-                if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_GetOpenedString(monitor, serialPath, pathSize) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS)
+                if (SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_GetOpenedString(deviceHandle, serialString, options) == SLABHIDTOUART_DLL.SLABHIDTOUART.HID_UART_SUCCESS)
                 {
                     return open;
                 }
@@ -348,7 +347,7 @@ namespace PriteVio
             }
             // The worker closes its device itself after cancellation but does not dispose itself.
             // A newer connection's handle is left to its own worker.
-            if (handle == monitor)
+            if (handle == deviceHandle)
                 DisconnectFromDevice();
             else
                 SLABHIDTOUART_DLL.SLABHIDTOUART.HidUart_Close(handle);

@@ -13,7 +13,7 @@ namespace PriteVio
     {
         SerialPort serialPort;
         StopBits serialStopBits;
-        Handshake serialHand;
+        Handshake serialHandshake;
         Parity serialParity;
         int serialBaudRate;
         int serialDataBits;
@@ -28,8 +28,8 @@ namespace PriteVio
 
         // This delegate enables the calling method to be notified of
         // each packet received from the serial port.
-        public delegate void PacketReceivedDeleg(string pkt);
-        public PacketReceivedDeleg OnPacketReceived;
+        public delegate void PacketReceivedDelegate(string pkt);
+        public PacketReceivedDelegate OnPacketReceived;
 
         private string recvBuffer;
         public string RecvBuffer
@@ -41,10 +41,10 @@ namespace PriteVio
         public Monitor()
         {
             serialName = "COM1";
-            serialBaudRate = 19200;
+            serialBaudRate = LightningStickPreferences.Baudrate;
             serialDataBits = 8;
             serialStopBits = StopBits.One;
-            serialHand = Handshake.None;
+            serialHandshake = Handshake.None;
             serialParity = Parity.None;
 
             serialPort = new SerialPort();
@@ -57,10 +57,10 @@ namespace PriteVio
         {
             serialPort = new SerialPort();
             this.serialName = serialName;
-            serialBaudRate = 19200;
+            serialBaudRate = LightningStickPreferences.Baudrate;
             serialDataBits = 8;
             serialStopBits = StopBits.One;
-            serialHand = Handshake.None;
+            serialHandshake = Handshake.None;
             serialParity = Parity.None;
             serialPort.Encoding = System.Text.Encoding.GetEncoding("utf-8");
             recvBuffer = "";
@@ -74,7 +74,7 @@ namespace PriteVio
             serialPort.PortName = serialName;
             serialPort.BaudRate = serialBaudRate;
             serialPort.Parity = serialParity;
-            serialPort.Handshake = serialHand;
+            serialPort.Handshake = serialHandshake;
             serialPort.DataBits = serialDataBits;
             serialPort.StopBits = serialStopBits;
             serialPort.RtsEnable = false;
@@ -154,8 +154,7 @@ namespace PriteVio
                 recvBuffer += temp.Substring(x, 1);
                 if (temp.Substring(x, 1) == "\r")
                 {
-                    string newPkt = recvBuffer;
-                    OnPacketReceived(newPkt);
+                    OnPacketReceived(recvBuffer);
                     recvBuffer = "";
                 }
             }

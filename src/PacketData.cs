@@ -780,9 +780,9 @@ namespace PriteVio
 				fiberSpeed = recData[0];
 				fiberDuplex = recData[1];
 				fiberLink = recData[2];
-				String fS = recData[3].ToString();
-				String fM = recData[4].ToString();
-				String fH = recData[5].ToString();
+				String fS = recData[3];
+				String fM = recData[4];
+				String fH = recData[5];
 				// The fields arrive as seconds, minutes, hours and are joined in reverse without
 				// zero padding. Seconds "5", minutes "3", hours "12" give "12:3:5".
 				fiberTime = fH + ":" + fM + ":" + fS;
@@ -790,9 +790,9 @@ namespace PriteVio
 				copperSpeed = recData[6];
 				copperDuplex = recData[7];
 				copperLink = recData[8];
-				String cS = recData[9].ToString();
-				String cM = recData[10].ToString();
-				String cH = recData[11].ToString();
+				String cS = recData[9];
+				String cM = recData[10];
+				String cH = recData[11];
 				copperTime = cH + ":" + cM + ":" + cS;
 
 				// These five properties are also written by setDataFT, and fiberSpeed, fiberDuplex
@@ -971,17 +971,17 @@ namespace PriteVio
 			// fields are stored as received.
 			if (recData.Length == 22)
 			{
-				uint temp1, temp2 = 0;
+				uint lowWord, highWord = 0;
 				// Convert.ToUInt32 throws FormatException on non-numeric text and
 				// OverflowException above 4294967295. The exception leaves ParsePacket with
 				// appStatsFlag already cleared.
-				temp1 = System.Convert.ToUInt32(recData[0]);
-				temp2 = System.Convert.ToUInt32(recData[1]);
+				lowWord = System.Convert.ToUInt32(recData[0]);
+				highWord = System.Convert.ToUInt32(recData[1]);
 				// The count arrives as two 32-bit words, with the low word first. The cast to
 				// ulong must come before the shift. Shifting a uint by 32 in C# uses a shift count
 				// of 0, which would just OR the two words together. For example, low "5" and high
 				// "1" gives 4294967301.
-				StatsRXGood = ((ulong)temp2 << 32 | temp1).ToString();
+				StatsRXGood = ((ulong)highWord << 32 | lowWord).ToString();
 				StatsRXUnicast = recData[2];
 				StatsRXBroadcast = recData[3];
 				StatsRXMulticast = recData[4];
@@ -992,9 +992,9 @@ namespace PriteVio
 				StatsRXJabber = recData[9];
 				StatsRXReceive = recData[10];
 
-				temp1 = System.Convert.ToUInt32(recData[11]);
-				temp2 = System.Convert.ToUInt32(recData[12]);
-				StatsTXTotal = ((ulong)temp2 << 32 | temp1).ToString();
+				lowWord = System.Convert.ToUInt32(recData[11]);
+				highWord = System.Convert.ToUInt32(recData[12]);
+				StatsTXTotal = ((ulong)highWord << 32 | lowWord).ToString();
 				StatsTXUnicast = recData[13];
 				StatsTXBroadcast = recData[14];
 				StatsTXMulticast = recData[15];
