@@ -869,7 +869,7 @@ namespace PriteVio
         /// replies fill an empty grid, and the memory map buttons stay disabled until they are
         /// turned back on elsewhere.
         /// </summary>
-        private void button19_Click(object sender, EventArgs e)
+        private void btnAdvGlobal_Click(object sender, EventArgs e)
         {
             UseWaitCursor = true;
             dgvAdv.Rows.Clear();

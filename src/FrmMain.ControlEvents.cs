@@ -388,7 +388,7 @@ namespace PriteVio
             }
             this.LightningStick.stopPacketCatcher();
             // Taken out of the tray while the window system still runs, not later by its finalizer.
-            LightingStickIcon.Visible = false;
+            LightningStickIcon.Visible = false;
         }
 
         #region Defaults
@@ -435,7 +435,7 @@ namespace PriteVio
 
         #endregion
 
-        private void btnTXUnitValue_Click(object sender, EventArgs e)
+        private void btnUnitValue_Click(object sender, EventArgs e)
         {
             // txPower and rxPower are held in milliwatts. The MW view shows them as stored, and
             // the DBM view converts them only when this button is clicked.

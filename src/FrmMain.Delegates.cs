@@ -36,7 +36,7 @@ namespace PriteVio
         private delegate void AxisDel();
         private delegate void ComsDel();
         private delegate void DisplayResponseDelegate(Dictionary<string, string> response);
-        private delegate void disDel(Control control);
-        private delegate void txDel(string disable, Control control);
+        private delegate void ControlDel(Control control);
+        private delegate void TXDisableDel(string disable, Control control);
     }
 }

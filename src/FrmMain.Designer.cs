@@ -125,7 +125,7 @@ namespace PriteVio
             this.AdPictureBox = new System.Windows.Forms.PictureBox();
             this.tbpgChart = new System.Windows.Forms.TabPage();
             this.btnOptions = new System.Windows.Forms.Button();
-            this.tbFTChartOOB = new System.Windows.Forms.Label();
+            this.lblFTChartOOB = new System.Windows.Forms.Label();
             this.chartFT = new DevExpress.XtraCharts.ChartControl();
             this.grpbxChart = new System.Windows.Forms.GroupBox();
             this.lblChartRefresh = new System.Windows.Forms.Label();
@@ -157,7 +157,7 @@ namespace PriteVio
             this.txtbxFbrLS = new System.Windows.Forms.TextBox();
             this.lblFbrRF = new System.Windows.Forms.Label();
             this.txtbxFbrRF = new System.Windows.Forms.TextBox();
-            this.lblLPFRF = new System.Windows.Forms.Label();
+            this.lblFbrLPRF = new System.Windows.Forms.Label();
             this.txtbxFbrLPRF = new System.Windows.Forms.TextBox();
             this.lblFbrPHY = new System.Windows.Forms.Label();
             this.txtbxFbrPHY = new System.Windows.Forms.TextBox();
@@ -361,7 +361,7 @@ namespace PriteVio
             this.lblAdv = new System.Windows.Forms.Label();
             this.dgvAdv = new System.Windows.Forms.DataGridView();
             this.Address = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.highByte = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Data = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.btnAdvGlobal = new System.Windows.Forms.Button();
             this.btnAdvSwitch = new System.Windows.Forms.Button();
             this.btnAdvPHY = new System.Windows.Forms.Button();
@@ -381,7 +381,7 @@ namespace PriteVio
             this.dataGridViewTextBoxColumn2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.btnDiagRead = new System.Windows.Forms.Button();
             this.btnDiagSave = new System.Windows.Forms.Button();
-            this.LightingStickIcon = new System.Windows.Forms.NotifyIcon(this.components);
+            this.LightningStickIcon = new System.Windows.Forms.NotifyIcon(this.components);
             this.LSIconMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.IconMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
@@ -911,7 +911,7 @@ namespace PriteVio
             this.btnUnitValue.TabIndex = 25;
             this.btnUnitValue.Text = "DBM";
             this.btnUnitValue.UseVisualStyleBackColor = true;
-            this.btnUnitValue.Click += new System.EventHandler(this.btnTXUnitValue_Click);
+            this.btnUnitValue.Click += new System.EventHandler(this.btnUnitValue_Click);
             // 
             // grpbxFTS
             // 
@@ -1430,7 +1430,7 @@ namespace PriteVio
             // tbpgChart
             // 
             this.tbpgChart.Controls.Add(this.btnOptions);
-            this.tbpgChart.Controls.Add(this.tbFTChartOOB);
+            this.tbpgChart.Controls.Add(this.lblFTChartOOB);
             this.tbpgChart.Controls.Add(this.chartFT);
             this.tbpgChart.Controls.Add(this.grpbxChart);
             this.tbpgChart.Location = new System.Drawing.Point(4, 22);
@@ -1451,16 +1451,16 @@ namespace PriteVio
             this.btnOptions.UseVisualStyleBackColor = true;
             this.btnOptions.Click += new System.EventHandler(this.btnOptions_Click);
             // 
-            // tbFTChartOOB
+            // lblFTChartOOB
             // 
-            this.tbFTChartOOB.AutoSize = true;
-            this.tbFTChartOOB.ForeColor = System.Drawing.Color.Red;
-            this.tbFTChartOOB.Location = new System.Drawing.Point(120, 12);
-            this.tbFTChartOOB.Name = "tbFTChartOOB";
-            this.tbFTChartOOB.Size = new System.Drawing.Size(156, 13);
-            this.tbFTChartOOB.TabIndex = 1;
-            this.tbFTChartOOB.Text = "Value out of chart range";
-            this.tbFTChartOOB.Visible = false;
+            this.lblFTChartOOB.AutoSize = true;
+            this.lblFTChartOOB.ForeColor = System.Drawing.Color.Red;
+            this.lblFTChartOOB.Location = new System.Drawing.Point(120, 12);
+            this.lblFTChartOOB.Name = "lblFTChartOOB";
+            this.lblFTChartOOB.Size = new System.Drawing.Size(156, 13);
+            this.lblFTChartOOB.TabIndex = 1;
+            this.lblFTChartOOB.Text = "Value out of chart range";
+            this.lblFTChartOOB.Visible = false;
             // 
             // chartFT
             // 
@@ -1740,7 +1740,7 @@ namespace PriteVio
             this.grpbxFPCR.Controls.Add(this.txtbxFbrLS);
             this.grpbxFPCR.Controls.Add(this.lblFbrRF);
             this.grpbxFPCR.Controls.Add(this.txtbxFbrRF);
-            this.grpbxFPCR.Controls.Add(this.lblLPFRF);
+            this.grpbxFPCR.Controls.Add(this.lblFbrLPRF);
             this.grpbxFPCR.Controls.Add(this.txtbxFbrLPRF);
             this.grpbxFPCR.Controls.Add(this.lblFbrPHY);
             this.grpbxFPCR.Controls.Add(this.txtbxFbrPHY);
@@ -1826,13 +1826,13 @@ namespace PriteVio
             this.txtbxFbrRF.Size = new System.Drawing.Size(185, 20);
             this.txtbxFbrRF.TabIndex = 7;
             // 
-            // lblLPFRF
+            // lblFbrLPRF
             // 
-            this.lblLPFRF.AutoSize = true;
-            this.lblLPFRF.Location = new System.Drawing.Point(10, 137);
-            this.lblLPFRF.Name = "lblLPFRF";
-            this.lblLPFRF.Size = new System.Drawing.Size(162, 13);
-            this.lblLPFRF.TabIndex = 8;
+            this.lblFbrLPRF.AutoSize = true;
+            this.lblFbrLPRF.Location = new System.Drawing.Point(10, 137);
+            this.lblFbrLPRF.Name = "lblFbrLPRF";
+            this.lblFbrLPRF.Size = new System.Drawing.Size(162, 13);
+            this.lblFbrLPRF.TabIndex = 8;
             // 
             // txtbxFbrLPRF
             // 
@@ -3868,7 +3868,7 @@ namespace PriteVio
             this.dgvAdv.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvAdv.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.Address,
-            this.highByte});
+            this.Data});
             this.dgvAdv.Location = new System.Drawing.Point(6, 28);
             this.dgvAdv.Name = "dgvAdv";
             this.dgvAdv.ReadOnly = true;
@@ -3883,12 +3883,12 @@ namespace PriteVio
             this.Address.ReadOnly = true;
             this.Address.Width = 150;
             // 
-            // highByte
+            // Data
             // 
-            this.highByte.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.highByte.HeaderText = "Data";
-            this.highByte.Name = "highByte";
-            this.highByte.ReadOnly = true;
+            this.Data.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.Data.HeaderText = "Data";
+            this.Data.Name = "Data";
+            this.Data.ReadOnly = true;
             // 
             // btnAdvGlobal
             // 
@@ -3899,7 +3899,7 @@ namespace PriteVio
             this.btnAdvGlobal.TabIndex = 2;
             this.btnAdvGlobal.Text = "Global";
             this.btnAdvGlobal.UseVisualStyleBackColor = true;
-            this.btnAdvGlobal.Click += new System.EventHandler(this.button19_Click);
+            this.btnAdvGlobal.Click += new System.EventHandler(this.btnAdvGlobal_Click);
             // 
             // btnAdvSwitch
             // 
@@ -4088,12 +4088,12 @@ namespace PriteVio
             this.btnDiagSave.UseVisualStyleBackColor = true;
             this.btnDiagSave.Click += new System.EventHandler(this.btnDiagSave_Click);
             // 
-            // LightingStickIcon
+            // LightningStickIcon
             // 
-            this.LightingStickIcon.ContextMenuStrip = this.LSIconMenu;
-            this.LightingStickIcon.Icon = System.Drawing.SystemIcons.Application;
-            this.LightingStickIcon.Text = "Lightning Stick";
-            this.LightingStickIcon.Visible = true;
+            this.LightningStickIcon.ContextMenuStrip = this.LSIconMenu;
+            this.LightningStickIcon.Icon = System.Drawing.SystemIcons.Application;
+            this.LightningStickIcon.Text = "Lightning Stick";
+            this.LightningStickIcon.Visible = true;
             // 
             // LSIconMenu
             // 
@@ -4113,7 +4113,7 @@ namespace PriteVio
             // 
             this.timerAds.Enabled = true;
             this.timerAds.Interval = 5000;
-            this.timerAds.Tick += new System.EventHandler(this.tmrAds);
+            this.timerAds.Tick += new System.EventHandler(this.timerAds_Tick);
             // 
             // FrmMain
             // 

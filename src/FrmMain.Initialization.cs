@@ -334,7 +334,7 @@ namespace PriteVio
             this.lblFbrDplx.Text = language.fiberDuplex;
             this.lblFbrLS.Text = language.fiberLS;
             this.lblFbrRF.Text = language.fiberRF;
-            this.lblLPFRF.Text = language.linkPartnerRemoteFault;
+            this.lblFbrLPRF.Text = language.linkPartnerRemoteFault;
             this.lblFbrPHY.Text = language.PHYInterface;
             this.lblFbrRev.Text = language.controllerRevision;
             this.lblFbrPS.Text = language.portState;

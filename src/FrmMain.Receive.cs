@@ -219,9 +219,9 @@ namespace PriteVio
 
                     // The counter wraps to 0 when it reaches refreshRate, so it cycles from 0 to
                     // refreshRate - 1.
-                    refreshTimer++;
-                    if (refreshTimer >= refreshRate)
-                    { refreshTimer = 0; }
+                    refreshCounter++;
+                    if (refreshCounter >= refreshRate)
+                    { refreshCounter = 0; }
                 }//if (chartFlag)
             }//else if (contents == 2)
             else if (contents == 3)

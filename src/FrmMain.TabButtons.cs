@@ -773,11 +773,11 @@ namespace PriteVio
             WriteAlarmValues(1);
         }
 
-        private void AddViewer_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
+        private void AdViewer_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
         {
         }
 
-        private void tmrAds(object sender, EventArgs e)
+        private void timerAds_Tick(object sender, EventArgs e)
         {
             displayAds();
         }

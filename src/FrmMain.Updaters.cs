@@ -51,18 +51,18 @@ namespace PriteVio
                         ((XYDiagram)chartFT.Diagram).AxisX.WholeRange.MinValue = startTime;
                         ((XYDiagram)chartFT.Diagram).AxisX.WholeRange.MaxValue = currentTime.Subtract(new TimeSpan(0, 0, 1));
                         // Cuts the time to a whole second, so label times read cleanly and the
-                        // lastValue comparison matches once per second. The X range above was set
+                        // lastLabelTime comparison matches once per second. The X range above was set
                         // before this, from the untruncated time.
                         currentTime = currentTime.AddTicks(-(currentTime.Ticks % TimeSpan.TicksPerSecond));
                         // The window check uses the seconds-of-minute field (0 to 59), so labels
                         // land on seconds that are multiples of refreshRate*scrollRate*2 within
-                        // each minute. The lastValue test stops several calls in the same whole
+                        // each minute. The lastLabelTime test stops several calls in the same whole
                         // second from moving the labels twice. refreshRate and scrollRate must be
                         // nonzero: a zero product throws DivideByZeroException, which the
                         // ObjectDisposedException handler does not catch.
-                        if (currentTime.Second % (refreshRate * scrollRate * 2) == 0 && currentTime != lastValue)
+                        if (currentTime.Second % (refreshRate * scrollRate * 2) == 0 && currentTime != lastLabelTime)
                         {
-                            lastValue = currentTime;
+                            lastLabelTime = currentTime;
                             // Any count other than three means the labels were cleared or never
                             // built, so three are rebuilt at 3, 2 and 1 periods back. For example,
                             // with refreshRate 1 and scrollRate 2 the period is 4 s, so the labels
@@ -111,11 +111,11 @@ namespace PriteVio
                             // hidden series leave the flag as it was last set.
                             if (Convert.ToDouble(((XYDiagram)chartFT.Diagram).AxisY.WholeRange.MaxValue) < value || Convert.ToDouble(((XYDiagram)chartFT.Diagram).AxisY.WholeRange.MinValue) > value)
                             {
-                                tbFTChartOOB.Visible = true;
+                                lblFTChartOOB.Visible = true;
                             }
                             else
                             {
-                                tbFTChartOOB.Visible = false;
+                                lblFTChartOOB.Visible = false;
                             }
                         }
                     }
@@ -296,7 +296,7 @@ namespace PriteVio
             try
             {
                 if (control.InvokeRequired)
-                    BeginInvoke(new txDel(updateTX), disable, control);
+                    BeginInvoke(new TXDisableDel(updateTX), disable, control);
                 else
                 {
                     // control must be a CheckBox, or the cast throws InvalidCastException. Only
@@ -365,7 +365,7 @@ namespace PriteVio
             try
             {
                 if (InvokeRequired)
-                    BeginInvoke(new disDel(updateDisconnect), control);
+                    BeginInvoke(new ControlDel(updateDisconnect), control);
                 else if (control == btnConnect || control == com_combobox)
                 {
                     control.Enabled = true;
@@ -435,7 +435,7 @@ namespace PriteVio
             try
             {
                 if (control.InvokeRequired)
-                    BeginInvoke(new disDel(clearControls), control);
+                    BeginInvoke(new ControlDel(clearControls), control);
                 else if (control is TextBox)
                     control.Text = string.Empty;
                 else if (control is CheckBox)
@@ -466,7 +466,7 @@ namespace PriteVio
             try
             {
                 if (control.InvokeRequired)
-                    BeginInvoke(new disDel(disableControl), control);
+                    BeginInvoke(new ControlDel(disableControl), control);
                 else
                 {
                     control.Enabled = false;
@@ -485,7 +485,7 @@ namespace PriteVio
             try
             {
                 if (control.InvokeRequired)
-                    BeginInvoke(new disDel(enableControl), control);
+                    BeginInvoke(new ControlDel(enableControl), control);
                 else
                 {
                     control.Enabled = true;
@@ -504,7 +504,7 @@ namespace PriteVio
             try
             {
                 if (control.InvokeRequired)
-                    BeginInvoke(new disDel(clearLabel), control);
+                    BeginInvoke(new ControlDel(clearLabel), control);
                 else if (control is Label)
                     control.Text = string.Empty;
             }

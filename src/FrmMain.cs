@@ -159,15 +159,15 @@ namespace PriteVio
         private ConstantLine alarmLowLine;
         private ConstantLine warningHighLine;
         private ConstantLine warningLowLine;
-        private int refreshTimer;
-        private DateTime lastValue;
+        private int refreshCounter;
+        private DateTime lastLabelTime;
 
         #endregion
 
         #region Controls
 
         private System.ComponentModel.IContainer components;
-        private System.Windows.Forms.NotifyIcon LightingStickIcon;
+        private System.Windows.Forms.NotifyIcon LightningStickIcon;
         private System.Windows.Forms.ContextMenuStrip LSIconMenu;
         private System.Windows.Forms.ToolStripMenuItem IconMenu;
         private System.Windows.Forms.MenuStrip menuStrip1;
@@ -205,7 +205,7 @@ namespace PriteVio
         private System.Windows.Forms.Label lblFbrPHY;
         private System.Windows.Forms.Label lblFbrNoise;
         private System.Windows.Forms.Label lblFbrSpd;
-        private System.Windows.Forms.Label lblLPFRF;
+        private System.Windows.Forms.Label lblFbrLPRF;
         private System.Windows.Forms.Label lblFbrRF;
         private System.Windows.Forms.Label lblFbrLS;
         private System.Windows.Forms.Label lblFbrDplx;
@@ -492,7 +492,7 @@ namespace PriteVio
         private System.Windows.Forms.CheckBox cbFTTXDisable2;
         private System.Windows.Forms.CheckBox cbFTTXDisable1;
         private System.Windows.Forms.DataGridViewTextBoxColumn Address;
-        private System.Windows.Forms.DataGridViewTextBoxColumn highByte;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Data;
         private System.Windows.Forms.GroupBox grpbxStatTX;
         private System.Windows.Forms.Button btnFPCDefaults;
         private System.Windows.Forms.Button btnCPDefaults;
@@ -537,7 +537,7 @@ namespace PriteVio
         private System.Windows.Forms.RadioButton rbRXPower;
         private System.Windows.Forms.RadioButton rbTXPower;
         private System.Windows.Forms.RadioButton rbTemp;
-        private System.Windows.Forms.Label tbFTChartOOB;
+        private System.Windows.Forms.Label lblFTChartOOB;
         private System.Windows.Forms.ToolStripMenuItem manualUpdateMenuItem;
         private System.Windows.Forms.Timer adsTimer;
         private System.Windows.Forms.Timer timerAds;

@@ -50,7 +50,7 @@ namespace PriteVio.Tests
         public void GlobalMapIsReadSavedAndWrittenToFlashOnlyWithThePassword()
         {
             Ui.Get<Button>(form, "btnAdvGlobal").Enabled = true;
-            Ui.Click(form, "button19_Click");
+            Ui.Click(form, "btnAdvGlobal_Click");
             Assert.That(Ui.Queue(form), Is.EqualTo(new[] { "APPREADGLOBALS" }));
             Assert.That(Ui.Reply(form, "APPREADGLOBALS", Values(57)), Is.EqualTo(10));
             Assert.That(Grid("dgvAdv").Rows.Count, Is.EqualTo(59));
@@ -82,7 +82,7 @@ namespace PriteVio.Tests
         [Test]
         public void MapLoadsFromCsvOnlyWithThePasswordInPlaceOfTheReadMap()
         {
-            Ui.Click(form, "button19_Click");
+            Ui.Click(form, "btnAdvGlobal_Click");
             Ui.Reply(form, "APPREADGLOBALS", Values(57));
             string csv = Path.Combine(folder, "port.csv");
             File.WriteAllText(csv, "Port,0,1234,1,ABCD,2,0002,3,0003,\n");

@@ -33,7 +33,7 @@ namespace PriteVio.Tests
             Assert.That(Text("txtFTTXPow"), Is.EqualTo("0"));
             Assert.That(Text("txtFTRXPow"), Is.EqualTo("LO"));
 
-            Ui.Click(form, "btnTXUnitValue_Click");
+            Ui.Click(form, "btnUnitValue_Click");
             Assert.That(Text("txtFTTXPow"), Is.EqualTo("1"));
             Assert.That(Text("txtFTRXPow"), Is.EqualTo("0"));
             Assert.That(Ui.Get<Button>(form, "btnUnitValue").Text, Is.EqualTo("MW"));

@@ -83,7 +83,7 @@ namespace PriteVio.Tests
                 Ui.Call(form, "displayAds");
                 string first = box.ImageLocation;
                 Assert.That(Ui.Get<System.Windows.Forms.Timer>(form, "timerAds").Enabled, Is.True);
-                Ui.Call(form, "tmrAds", null, System.EventArgs.Empty);
+                Ui.Call(form, "timerAds_Tick", null, System.EventArgs.Empty);
                 Assert.That(new[] { first, box.ImageLocation }, Is.EquivalentTo(ads));
             }
             finally
@@ -100,7 +100,7 @@ namespace PriteVio.Tests
             {
                 FrmMain form = Ui.Open();
                 Assert.That(stick.Got("ABOUT"), Is.True);
-                NotifyIcon icon = Ui.Get<NotifyIcon>(form, "LightingStickIcon");
+                NotifyIcon icon = Ui.Get<NotifyIcon>(form, "LightningStickIcon");
                 Assert.That(icon.Visible, Is.True);
                 ToolStripItem exit = icon.ContextMenuStrip.Items.Cast<ToolStripItem>().Single();
                 Assert.That(exit.Text, Is.EqualTo("Exit"));
