@@ -817,13 +817,13 @@ namespace PriteVio
             clearSeriesAxis();
             // The logged interval is refreshRate doubled. Index 0 logs 2 seconds and index 6 logs
             // 3600 seconds.
-            updateLog(DateTime.Now.ToString(), "INFO", "Chart", string.Format("Chart: Chart refresh rate changed to {0} seconds", (refreshRate * 2).ToString()));
+            updateLog(DateTime.Now.ToString(), "INFO", "Chart", string.Format("Chart: Chart refresh rate changed to {0} seconds", refreshRate * 2));
         }
 
         //saves log to user defined file
         private void btnLog_Click(object sender, EventArgs e)
         {
-            string error;
+            string location;
             string datetime;
             string level;
             string description;
@@ -832,7 +832,7 @@ namespace PriteVio
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
                 // Backslashes become forward slashes before the path is given to log4net.
-                string filename = saveFileDialog.FileName.ToString().Replace(@"\", @"/");
+                string filename = saveFileDialog.FileName.Replace(@"\", @"/");
                 // The log4net appender named LogFileAppender is pointed at the chosen file. Every
                 // row below is written through that appender rather than directly to the file.
                 ChangeFilePath("LogFileAppender", filename);
@@ -842,13 +842,13 @@ namespace PriteVio
                     // throw and stops the export partway through.
                     datetime = row.Cells[0].Value.ToString();
                     level = row.Cells[1].Value.ToString();
-                    error = row.Cells[2].Value.ToString();
+                    location = row.Cells[2].Value.ToString();
                     description = row.Cells[3].Value.ToString();
 
                     //save file date value in order for row to appear in file.
                     log4net.GlobalContext.Properties["myDate"] = datetime;
                     string message;
-                    message = error + ": " + description;
+                    message = location + ": " + description;
                     // Levels are matched case-sensitively. Anything other than the four exact
                     // names is written at Debug level.
                     if (level.Equals("INFO"))
@@ -927,8 +927,8 @@ namespace PriteVio
         private void btnAdvLoad_Click(object sender, EventArgs e)
         {
             OpenFileDialog open = new OpenFileDialog();
-            string[] line = new string[200];
-            string[] delimiterChars = { (",") };
+            string[] tokens;
+            string[] delimiters = { (",") };
 
             // Loading a register map writes values into the grid, so the password check comes
             // before the file dialog.
@@ -939,15 +939,15 @@ namespace PriteVio
                     // Line breaks are removed without putting a comma in their place, so each line
                     // must end with a comma or its last token runs into the next line's first.
                     // Empty entries are dropped after splitting.
-                    line = File.ReadAllText(open.FileName).Replace("\r", string.Empty).Replace("\n", string.Empty).Split(delimiterChars, StringSplitOptions.RemoveEmptyEntries);
+                    tokens = File.ReadAllText(open.FileName).Replace("\r", string.Empty).Replace("\n", string.Empty).Split(delimiters, StringSplitOptions.RemoveEmptyEntries);
                     //store map text
-                    currentMap = line[0];
+                    currentMap = tokens[0];
                     dgvAdv.Rows.Clear();
                     //catergory and value at start of array, incriments by two; a last address
                     //with no value is left out
-                    for (int i = 1; i + 1 < line.Length; i += 2)
+                    for (int i = 1; i + 1 < tokens.Length; i += 2)
                     {
-                        updateAdv(line[i], line[i + 1]);
+                        updateAdv(tokens[i], tokens[i + 1]);
                     }
 
                     //changes label text

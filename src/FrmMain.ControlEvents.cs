@@ -460,14 +460,14 @@ namespace PriteVio
 
         private void btnRefreshSet_Click(object sender, EventArgs e)
         {
-            int temp;
-            if (Int32.TryParse(txtStatRefresh.Text, out temp))
+            int seconds;
+            if (Int32.TryParse(txtStatRefresh.Text, out seconds))
             {
                 // The accepted range is 1 to 86400 inclusive. Out-of-range or non-numeric input
                 // keeps the previous rate.
-                if (temp > 0 && temp <= 86400)
+                if (seconds > 0 && seconds <= 86400)
                 {
-                    this.statRefreshRate = temp;
+                    this.statRefreshRate = seconds;
                 }
                 else
                 {

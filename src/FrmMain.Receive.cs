@@ -686,7 +686,7 @@ namespace PriteVio
 
             try
             {
-                var boxname = TextByName[name];
+                var textBox = TextByName[name];
                 if (name.Equals("fiberUpTime"))
                 {
                     // An empty TX power box, before the first fiber reading, is no reading and
@@ -700,10 +700,10 @@ namespace PriteVio
 
                 // On the re-posted call the uptime override runs again against the TX power text
                 // current at that moment.
-                if (boxname.InvokeRequired)
+                if (textBox.InvokeRequired)
                     BeginInvoke(new DisplayDel(updateText), new object[] { value, name });
                 else
-                    boxname.Text = value;
+                    textBox.Text = value;
             }
             catch (ObjectDisposedException ex)
             {
@@ -757,12 +757,12 @@ namespace PriteVio
 
             try
             {
-                var boxname = LabelByName[name];
+                var label = LabelByName[name];
 
-                if (boxname.InvokeRequired)
+                if (label.InvokeRequired)
                     BeginInvoke(new DisplayDel(updateLabel), new object[] { value, name });
                 else
-                    boxname.Text = value;
+                    label.Text = value;
             }
             catch (ObjectDisposedException ex)
             {

@@ -21,13 +21,13 @@ namespace PriteVio {
     public partial class FrmMain : Form {
 
         // Sets the dropdown menus on each tab to the corresponding selected values
-        private void setDropDowns(int tab, PacketData pkt) {
+        private void setDropDowns(int contents, PacketData pkt) {
 
             // Fiber Port Identification Set dropdowns
 
-            if (tab == 3) {
+            if (contents == 3) {
 
-                // Only tabs 3, 5 and 6 change anything; any other tab number leaves the controls
+                // Only contents 3, 5 and 6 change anything; any other code leaves the controls
                 // as they are. Each field is compared with an instance Equals call, so a null
                 // field throws NullReferenceException. The indexes must stay in step with the
                 // combobox item order and with the indexes btnFPCSave_Click reads back.
@@ -158,7 +158,7 @@ namespace PriteVio {
 
             // Copper Port Identification Set dropdowns
 
-            if (tab == 5) {
+            if (contents == 5) {
 
                 // The reset box is set to index 0 every time, whatever the packet holds.
                 updateCombobox(cmbCPReset, 0);
@@ -198,7 +198,7 @@ namespace PriteVio {
 
             // Copper Port Control Set dropdowns
 
-            if (tab == 6) {
+            if (contents == 6) {
 
                 // Copper speed has 10Mb/s as index 3. The fiber speed box has no such entry, so
                 // the same reply selects 0 there.
@@ -315,7 +315,7 @@ namespace PriteVio {
             // A zero return is treated as success. The count and the strings are read with the
             // same two ID values, so indexes 0 to numDevices-1 refer to the same devices. A
             // nonzero status or zero devices leaves connectedCOMS unchanged.
-            if (SLABHIDTOUART.HidUart_GetNumDevices(ref numDevices, 0x10C4, 0xEA80) == 0 && numDevices > 0) {
+            if (SLABHIDTOUART.HidUart_GetNumDevices(ref numDevices, 0x10C4, 0xEA80) == SLABHIDTOUART.HID_UART_SUCCESS && numDevices > 0) {
 
                 // Go through each device
                 for (uint device = 0; device < numDevices; device++) {
@@ -466,8 +466,8 @@ namespace PriteVio {
             // Both deadlines start at the current time, so the first APPDASHBOARD, and APPSTATS
             // when statsVisible is set, is queued on the first pass once the clock has moved past
             // them.
-            DateTime now = DateTime.Now;
-            DateTime statNow = DateTime.Now;
+            DateTime nextDashboardTime = DateTime.Now;
+            DateTime nextStatsTime = DateTime.Now;
 
             if(Thread.CurrentThread.Name == null) {
 
@@ -486,19 +486,19 @@ namespace PriteVio {
 
                     // Every 2 seconds, request the up to date data, unless a request is still
                     // waiting in the queue; a stick slower than that would fill it.
-                    if (DateTime.Compare(DateTime.Now, now) > 0 && !sendQueue.Contains("APPDASHBOARD")) {
+                    if (DateTime.Compare(DateTime.Now, nextDashboardTime) > 0 && !sendQueue.Contains("APPDASHBOARD")) {
 
                         sendQueue.Add("APPDASHBOARD");
-                        now = DateTime.Now.AddSeconds(2);
+                        nextDashboardTime = DateTime.Now.AddSeconds(2);
                     }
 
                     // Refreshes the stats data based on the refreshRate
-                    if (DateTime.Compare(DateTime.Now, statNow) > 0 && statsVisible && !sendQueue.Contains("APPSTATS")) {
+                    if (DateTime.Compare(DateTime.Now, nextStatsTime) > 0 && statsVisible && !sendQueue.Contains("APPSTATS")) {
 
                         sendQueue.Add("APPSTATS");
                         // statRefreshRate is in seconds; for example, 10 queues APPSTATS at most
                         // once every 10 s.
-                        statNow = DateTime.Now.AddSeconds(statRefreshRate);
+                        nextStatsTime = DateTime.Now.AddSeconds(statRefreshRate);
                     }
                 }
 
@@ -535,7 +535,7 @@ namespace PriteVio {
         // Executed when CommandSender is started
         private void CommandSender_DoWork(object sender, DoWorkEventArgs e) {
 
-            string receivedCommand;
+            string command;
             DateTime nextTime = DateTime.Now;
 
             if (Thread.CurrentThread.Name == null) {
@@ -562,19 +562,19 @@ namespace PriteVio {
                             // With the 1 s sleep that is about 6 s apart: taken at t=0, released
                             // at the first check after t=5, next Take one cycle later at about
                             // t=6.
-                            receivedCommand = sendQueue.Take();
-                            LightningStick.sendData(receivedCommand);
-                            lastSentCommand = receivedCommand;
+                            command = sendQueue.Take();
+                            LightningStick.sendData(command);
+                            lastSentCommand = command;
                             lockFlag = true;
 
                             // Sets up a timer to allow at least 5 seconds for reception of data before unlocking for another command.
-                            if (receivedCommand.Equals("APPVCT")) {
+                            if (command.Equals("APPVCT")) {
 
                                 // VCT holds the lock for 15 s before it can be released; every
                                 // other command holds it for 5 s.
                                 nextTime = DateTime.Now.AddSeconds(15);
                             }
-                            else if (receivedCommand.Equals("FLUSHSTATS")) {
+                            else if (command.Equals("FLUSHSTATS")) {
 
                                 // Shown on the CommandSender thread when FLUSHSTATS is sent, not
                                 // when the device replies. The loop waits until the box is
@@ -588,13 +588,11 @@ namespace PriteVio {
                             }
                         }
 
-                        receivedCommand = "";
+                        command = "";
                     }
 
                     // Wait until the serial device has been idle for 5 seconds before unlocking to send again.
-                    int latest = DateTime.Compare(DateTime.Now, nextTime);
-
-                    if (lockFlag && latest > 0) {
+                    if (lockFlag && DateTime.Compare(DateTime.Now, nextTime) > 0) {
 
                         lockFlag = false;
                         nextTime = DateTime.Now.AddSeconds(5);

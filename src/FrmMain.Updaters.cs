@@ -243,8 +243,7 @@ namespace PriteVio
                     // add. The outer one covers disposal during the thread check or BeginInvoke.
                     try
                     {
-                        string[] i = { address, data };
-                        dgvAdv.Rows.Add(i);
+                        dgvAdv.Rows.Add(address, data);
                     }
                     catch (ObjectDisposedException)
                     {
@@ -272,8 +271,7 @@ namespace PriteVio
                 {
                     try
                     {
-                        string[] i = { address, data };
-                        dgvDiag.Rows.Add(i);
+                        dgvDiag.Rows.Add(address, data);
                     }
                     catch (ObjectDisposedException)
                     {
@@ -301,11 +299,11 @@ namespace PriteVio
                 {
                     // control must be a CheckBox, or the cast throws InvalidCastException. Only
                     // the exact string "YES" checks it.
-                    CheckBox tman = (CheckBox)control;
+                    CheckBox checkBox = (CheckBox)control;
                     if (disable.Equals("YES"))
-                        tman.Checked = true;
+                        checkBox.Checked = true;
                     else
-                        tman.Checked = false;
+                        checkBox.Checked = false;
                 }
             }
             catch (ObjectDisposedException e)
@@ -333,8 +331,7 @@ namespace PriteVio
                     try
                     {
 
-                        string[] i = { date, level, location, message };
-                        dgvLog.Rows.Add(i);
+                        dgvLog.Rows.Add(date, level, location, message);
 
                     }
                     catch (ObjectDisposedException)
@@ -444,12 +441,12 @@ namespace PriteVio
                     ((RadioButton)control).Checked = false;
                 else if (control is ComboBox)
                 {
-                    ComboBox temp = (ComboBox)control;
+                    ComboBox comboBox = (ComboBox)control;
                     // Labels are left alone here, and clearLabel handles them.
-                    if (temp.DataSource != null)
+                    if (comboBox.DataSource != null)
                     {
-                        temp.SelectedItem = string.Empty;
-                        temp.SelectedValue = 0;
+                        comboBox.SelectedItem = string.Empty;
+                        comboBox.SelectedValue = 0;
                     }
                 }
             }
@@ -629,17 +626,17 @@ namespace PriteVio
             if (dgv.Rows.Count != 0)
             {
                 StringBuilder sb = new StringBuilder();
-                List<string> s1 = new List<string>();
+                List<string> fields = new List<string>();
                 SaveFileDialog save = new SaveFileDialog();
-                s1.Add(currentMap);
+                fields.Add(currentMap);
                 foreach (DataGridViewRow r in dgv.Rows)
                 {
-                    s1.Add(r.Cells[0].Value.ToString());
-                    s1.Add(r.Cells[1].Value.ToString());
+                    fields.Add(r.Cells[0].Value.ToString());
+                    fields.Add(r.Cells[1].Value.ToString());
                 }
                 // AppendLine already ends the line, so WriteLine adds a second newline and the
                 // file ends with a blank line.
-                sb.AppendLine(string.Join(",", s1));
+                sb.AppendLine(string.Join(",", fields));
                 save.Filter = "CSV Files | *.csv";
                 // If the dialog is cancelled, nothing is written. If the chosen file exists,
                 // StreamWriter overwrites it.

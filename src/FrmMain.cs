@@ -614,9 +614,8 @@ namespace PriteVio
                         
             // The download runs on the UI thread inside the constructor. The window does not
             // appear until the probe and every download have finished or failed.
-            string ImageTestURL = System.Configuration.ConfigurationManager.AppSettings["ImageTestURL"];
             //This function will download all of the image files from the remote server to the common application data folder. This should only be run once, at application startup
-            downloadAds(ImageTestURL);
+            downloadAds(System.Configuration.ConfigurationManager.AppSettings["ImageTestURL"]);
             // Must follow downloadAds so the ads list is filled before it is displayed.
             displayAds();
         }
@@ -669,10 +668,9 @@ namespace PriteVio
                     DirectoryInfo downloadDir = new DirectoryInfo(savePath);
 
                     //delete all existing files so as to keep the most up-to-date versions
-                    FileInfo[] fileNames = downloadDir.GetFiles();
                     // Every file is removed before any download is attempted. If the page load or
                     // a download then throws, the folder is left empty or only partly refilled.
-                    foreach (FileInfo file in fileNames)
+                    foreach (FileInfo file in downloadDir.GetFiles())
                     {
                         file.Delete();
                     }
@@ -680,8 +678,7 @@ namespace PriteVio
                     //start downloading images
                     var client = new WebClient();
                     var site = new HtmlAgilityPack.HtmlWeb();
-                    var document = new HtmlAgilityPack.HtmlDocument();
-                    document = site.Load(url);
+                    var document = site.Load(url);
                     var links = document.DocumentNode.SelectNodes("//a[@href]");
                     // Computed once so every candidate path is compared against the same resolved
                     // prefix.
