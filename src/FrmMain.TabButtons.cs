@@ -92,62 +92,62 @@ namespace PriteVio
                 // table, so a change here has to be made there too.
                 if (selected == 11)
                 {
-                    sendQueue.Add("SETFIBEREGRESS 019 32 0");
+                    sendQueue.Add("SETFIBEREGRESS" + Egress500 + " 0");
                     updateLog(DateTime.Now.ToString(), "INFO", "Fiber Port Control", "Egress limiting set to 500 Mbps");
                 }
                 else if (selected == 10)
                 {
-                    sendQueue.Add("SETFIBEREGRESS 019 18 0");
+                    sendQueue.Add("SETFIBEREGRESS" + Egress240 + " 0");
                     updateLog(DateTime.Now.ToString(), "INFO", "Fiber Port Control", "Egress limiting set to 240 Mbps");
                 }
                 else if (selected == 9)
                 {
-                    sendQueue.Add("SETFIBEREGRESS 019 0F 0");
+                    sendQueue.Add("SETFIBEREGRESS" + Egress150 + " 0");
                     updateLog(DateTime.Now.ToString(), "INFO", "Fiber Port Control", "Egress limiting set to 150 Mbps");
                 }
                 else if (selected == 8)
                 {
-                    sendQueue.Add("SETFIBEREGRESS 0FA 50 0");
+                    sendQueue.Add("SETFIBEREGRESS" + Egress80 + " 0");
                     updateLog(DateTime.Now.ToString(), "INFO", "Fiber Port Control", "Egress limiting set to 80 Mbps");
                 }
                 else if (selected == 7)
                 {
-                    sendQueue.Add("SETFIBEREGRESS 0FA 32 0");
+                    sendQueue.Add("SETFIBEREGRESS" + Egress50 + " 0");
                     updateLog(DateTime.Now.ToString(), "INFO", "Fiber Port Control", "Egress limiting set to 50 Mbps");
                 }
                 else if (selected == 6)
                 {
-                    sendQueue.Add("SETFIBEREGRESS 0FA 18 0");
+                    sendQueue.Add("SETFIBEREGRESS" + Egress24 + " 0");
                     updateLog(DateTime.Now.ToString(), "INFO", "Fiber Port Control", "Egress limiting set to 24 Mbps");
                 }
                 else if (selected == 5)
                 {
-                    sendQueue.Add("SETFIBEREGRESS 0FA 0F 0");
+                    sendQueue.Add("SETFIBEREGRESS" + Egress15 + " 0");
                     updateLog(DateTime.Now.ToString(), "INFO", "Fiber Port Control", "Egress limiting set to 15 Mbps");
                 }
                 else if (selected == 4)
                 {
-                    sendQueue.Add("SETFIBEREGRESS 0FA 0C 0");
+                    sendQueue.Add("SETFIBEREGRESS" + Egress12 + " 0");
                     updateLog(DateTime.Now.ToString(), "INFO", "Fiber Port Control", "Egress limiting set to 12 Mbps");
                 }
                 else if (selected == 3)
                 {
-                    sendQueue.Add("SETFIBEREGRESS 0FA 08 0");
+                    sendQueue.Add("SETFIBEREGRESS" + Egress8 + " 0");
                     updateLog(DateTime.Now.ToString(), "INFO", "Fiber Port Control", "Egress limiting set to 8 Mbps");
                 }
                 else if (selected == 2)
                 {
-                    sendQueue.Add("SETFIBEREGRESS 0FA 05 0");
+                    sendQueue.Add("SETFIBEREGRESS" + Egress5 + " 0");
                     updateLog(DateTime.Now.ToString(), "INFO", "Fiber Port Control", "Egress limiting set to 5 Mbps");
                 }
                 else if (selected == 1)
                 {
-                    sendQueue.Add("SETFIBEREGRESS 0FA 01 0");
+                    sendQueue.Add("SETFIBEREGRESS" + Egress1 + " 0");
                     updateLog(DateTime.Now.ToString(), "INFO", "Fiber Port Control", "Egress limiting set to 1 Mbps");
                 }
                 else if (selected == 0)
                 {
-                    sendQueue.Add("SETFIBEREGRESS 000 01 0");
+                    sendQueue.Add("SETFIBEREGRESS" + EgressNone + " 0");
                     updateLog(DateTime.Now.ToString(), "INFO", "Fiber Port Control", "Egress limiting set to \"No Limiting\"");
                 }
             }
@@ -431,62 +431,62 @@ namespace PriteVio
                     // argument 1.
                     if (selected == 11)
                     {
-                        sendQueue.Add("SETCOPPEREGRESS 019 32 1");
+                        sendQueue.Add("SETCOPPEREGRESS" + Egress500 + " 1");
                         updateLog(DateTime.Now.ToString(), "INFO", "Copper Port Control", "Egress limiting set to 500 Mbps");
                     }
                     else if (selected == 10)
                     {
-                        sendQueue.Add("SETCOPPEREGRESS 019 18 1");
+                        sendQueue.Add("SETCOPPEREGRESS" + Egress240 + " 1");
                         updateLog(DateTime.Now.ToString(), "INFO", "Copper Port Control", "Egress limiting set to 240 Mbps");
                     }
                     else if (selected == 9)
                     {
-                        sendQueue.Add("SETCOPPEREGRESS 019 0F 1");
+                        sendQueue.Add("SETCOPPEREGRESS" + Egress150 + " 1");
                         updateLog(DateTime.Now.ToString(), "INFO", "Copper Port Control", "Egress limiting set to 150 Mbps");
                     }
                     else if (selected == 8)
                     {
-                        sendQueue.Add("SETCOPPEREGRESS 0FA 50 1");
+                        sendQueue.Add("SETCOPPEREGRESS" + Egress80 + " 1");
                         updateLog(DateTime.Now.ToString(), "INFO", "Copper Port Control", "Egress limiting set to 80 Mbps");
                     }
                     else if (selected == 7)
                     {
-                        sendQueue.Add("SETCOPPEREGRESS 0FA 32 1");
+                        sendQueue.Add("SETCOPPEREGRESS" + Egress50 + " 1");
                         updateLog(DateTime.Now.ToString(), "INFO", "Copper Port Control", "Egress limiting set to 50 Mbps");
                     }
                     else if (selected == 6)
                     {
-                        sendQueue.Add("SETCOPPEREGRESS 0FA 18 1");
+                        sendQueue.Add("SETCOPPEREGRESS" + Egress24 + " 1");
                         updateLog(DateTime.Now.ToString(), "INFO", "Copper Port Control", "Egress limiting set to 24 Mbps");
                     }
                     else if (selected == 5)
                     {
-                        sendQueue.Add("SETCOPPEREGRESS 0FA 0F 1");
+                        sendQueue.Add("SETCOPPEREGRESS" + Egress15 + " 1");
                         updateLog(DateTime.Now.ToString(), "INFO", "Copper Port Control", "Egress limiting set to 15 Mbps");
                     }
                     else if (selected == 4)
                     {
-                        sendQueue.Add("SETCOPPEREGRESS 0FA 0C 1");
+                        sendQueue.Add("SETCOPPEREGRESS" + Egress12 + " 1");
                         updateLog(DateTime.Now.ToString(), "INFO", "Copper Port Control", "Egress limiting set to 12 Mbps");
                     }
                     else if (selected == 3)
                     {
-                        sendQueue.Add("SETCOPPEREGRESS 0FA 08 1");
+                        sendQueue.Add("SETCOPPEREGRESS" + Egress8 + " 1");
                         updateLog(DateTime.Now.ToString(), "INFO", "Copper Port Control", "Egress limiting set to 8 Mbps");
                     }
                     else if (selected == 2)
                     {
-                        sendQueue.Add("SETCOPPEREGRESS 0FA 05 1");
+                        sendQueue.Add("SETCOPPEREGRESS" + Egress5 + " 1");
                         updateLog(DateTime.Now.ToString(), "INFO", "Copper Port Control", "Egress limiting set to 5 Mbps");
                     }
                     else if (selected == 1)
                     {
-                        sendQueue.Add("SETCOPPEREGRESS 0FA 01 1");
+                        sendQueue.Add("SETCOPPEREGRESS" + Egress1 + " 1");
                         updateLog(DateTime.Now.ToString(), "INFO", "Copper Port Control", "Egress limiting set to 1 Mbps");
                     }
                     else if (selected == 0)
                     {
-                        sendQueue.Add("SETCOPPEREGRESS 000 01 1");
+                        sendQueue.Add("SETCOPPEREGRESS" + EgressNone + " 1");
                         updateLog(DateTime.Now.ToString(), "INFO", "Copper Port Control", "Egress limiting set to \"No Limiting\"");
                     }
                 }
@@ -584,62 +584,62 @@ namespace PriteVio
             {
                 if (selected == 11)
                 {
-                    sendQueue.Add("SETCOPPEREGRESS 019 32 0");
+                    sendQueue.Add("SETCOPPEREGRESS" + Egress500 + " 0");
                     updateLog(DateTime.Now.ToString(), "INFO", "Copper Port Control", "Egress limiting set to 500 Mbps");
                 }
                 else if (selected == 10)
                 {
-                    sendQueue.Add("SETCOPPEREGRESS 019 18 0");
+                    sendQueue.Add("SETCOPPEREGRESS" + Egress240 + " 0");
                     updateLog(DateTime.Now.ToString(), "INFO", "Copper Port Control", "Egress limiting set to 240 Mbps");
                 }
                 else if (selected == 9)
                 {
-                    sendQueue.Add("SETCOPPEREGRESS 019 0F 0");
+                    sendQueue.Add("SETCOPPEREGRESS" + Egress150 + " 0");
                     updateLog(DateTime.Now.ToString(), "INFO", "Copper Port Control", "Egress limiting set to 150 Mbps");
                 }
                 else if (selected == 8)
                 {
-                    sendQueue.Add("SETCOPPEREGRESS 0FA 50 0");
+                    sendQueue.Add("SETCOPPEREGRESS" + Egress80 + " 0");
                     updateLog(DateTime.Now.ToString(), "INFO", "Copper Port Control", "Egress limiting set to 80 Mbps");
                 }
                 else if (selected == 7)
                 {
-                    sendQueue.Add("SETCOPPEREGRESS 0FA 32 0");
+                    sendQueue.Add("SETCOPPEREGRESS" + Egress50 + " 0");
                     updateLog(DateTime.Now.ToString(), "INFO", "Copper Port Control", "Egress limiting set to 50 Mbps");
                 }
                 else if (selected == 6)
                 {
-                    sendQueue.Add("SETCOPPEREGRESS 0FA 18 0");
+                    sendQueue.Add("SETCOPPEREGRESS" + Egress24 + " 0");
                     updateLog(DateTime.Now.ToString(), "INFO", "Copper Port Control", "Egress limiting set to 24 Mbps");
                 }
                 else if (selected == 5)
                 {
-                    sendQueue.Add("SETCOPPEREGRESS 0FA 0F 0");
+                    sendQueue.Add("SETCOPPEREGRESS" + Egress15 + " 0");
                     updateLog(DateTime.Now.ToString(), "INFO", "Copper Port Control", "Egress limiting set to 15 Mbps");
                 }
                 else if (selected == 4)
                 {
-                    sendQueue.Add("SETCOPPEREGRESS 0FA 0C 0");
+                    sendQueue.Add("SETCOPPEREGRESS" + Egress12 + " 0");
                     updateLog(DateTime.Now.ToString(), "INFO", "Copper Port Control", "Egress limiting set to 12 Mbps");
                 }
                 else if (selected == 3)
                 {
-                    sendQueue.Add("SETCOPPEREGRESS 0FA 08 0");
+                    sendQueue.Add("SETCOPPEREGRESS" + Egress8 + " 0");
                     updateLog(DateTime.Now.ToString(), "INFO", "Copper Port Control", "Egress limiting set to 8 Mbps");
                 }
                 else if (selected == 2)
                 {
-                    sendQueue.Add("SETCOPPEREGRESS 0FA 05 0");
+                    sendQueue.Add("SETCOPPEREGRESS" + Egress5 + " 0");
                     updateLog(DateTime.Now.ToString(), "INFO", "Copper Port Control", "Egress limiting set to 5 Mbps");
                 }
                 else if (selected == 1)
                 {
-                    sendQueue.Add("SETCOPPEREGRESS 0FA 01 0");
+                    sendQueue.Add("SETCOPPEREGRESS" + Egress1 + " 0");
                     updateLog(DateTime.Now.ToString(), "INFO", "Copper Port Control", "Egress limiting set to 1 Mbps");
                 }
                 else if (selected == 0)
                 {
-                    sendQueue.Add("SETCOPPEREGRESS 000 01 0");
+                    sendQueue.Add("SETCOPPEREGRESS" + EgressNone + " 0");
                     updateLog(DateTime.Now.ToString(), "INFO", "Copper Port Control", "Egress limiting set to \"No Limiting\"");
                 }
             }

@@ -967,72 +967,72 @@ namespace PriteVio {
                     // no limiting.
                     if (index == 11) {
 
-                        sendQueue.Add("SETFIBEREGRESS 019 32 1");
+                        sendQueue.Add("SETFIBEREGRESS" + Egress500 + " 1");
                         updateLog(DateTime.Now.ToString(), "INFO", "Fiber Port Control", "Egress limiting set to 500 Mbps");
                     }
 
                     else if (index == 10) {
 
-                        sendQueue.Add("SETFIBEREGRESS 019 18 1");
+                        sendQueue.Add("SETFIBEREGRESS" + Egress240 + " 1");
                         updateLog(DateTime.Now.ToString(), "INFO", "Fiber Port Control", "Egress limiting set to 240 Mbps");
                     }
 
                     else if (index == 9) {
 
-                        sendQueue.Add("SETFIBEREGRESS 019 0F 1");
+                        sendQueue.Add("SETFIBEREGRESS" + Egress150 + " 1");
                         updateLog(DateTime.Now.ToString(), "INFO", "Fiber Port Control", "Egress limiting set to 150 Mbps");
                     }
 
                     else if (index == 8) {
 
-                        sendQueue.Add("SETFIBEREGRESS 0FA 50 1");
+                        sendQueue.Add("SETFIBEREGRESS" + Egress80 + " 1");
                         updateLog(DateTime.Now.ToString(), "INFO", "Fiber Port Control", "Egress limiting set to 80 Mbps");
                     }
 
                     else if (index == 7) {
 
-                        sendQueue.Add("SETFIBEREGRESS 0FA 32 1");
+                        sendQueue.Add("SETFIBEREGRESS" + Egress50 + " 1");
                         updateLog(DateTime.Now.ToString(), "INFO", "Fiber Port Control", "Egress limiting set to 50 Mbps");
                     }
 
                     else if (index == 6) {
 
-                        sendQueue.Add("SETFIBEREGRESS 0FA 18 1");
+                        sendQueue.Add("SETFIBEREGRESS" + Egress24 + " 1");
                         updateLog(DateTime.Now.ToString(), "INFO", "Fiber Port Control", "Egress limiting set to 24 Mbps");
                     }
 
                     else if (index == 5) {
 
-                        sendQueue.Add("SETFIBEREGRESS 0FA 0F 1");
+                        sendQueue.Add("SETFIBEREGRESS" + Egress15 + " 1");
                         updateLog(DateTime.Now.ToString(), "INFO", "Fiber Port Control", "Egress limiting set to 15 Mbps");
                     }
 
                     else if (index == 4) {
 
-                        sendQueue.Add("SETFIBEREGRESS 0FA 0C 1");
+                        sendQueue.Add("SETFIBEREGRESS" + Egress12 + " 1");
                         updateLog(DateTime.Now.ToString(), "INFO", "Fiber Port Control", "Egress limiting set to 12 Mbps");
                     }
 
                     else if (index == 3) {
 
-                        sendQueue.Add("SETFIBEREGRESS 0FA 08 1");
+                        sendQueue.Add("SETFIBEREGRESS" + Egress8 + " 1");
                         updateLog(DateTime.Now.ToString(), "INFO", "Fiber Port Control", "Egress limiting set to 8 Mbps");
                     }
 
                     else if (index == 2) {
 
-                        sendQueue.Add("SETFIBEREGRESS 0FA 05 1");
+                        sendQueue.Add("SETFIBEREGRESS" + Egress5 + " 1");
                         updateLog(DateTime.Now.ToString(), "INFO", "Fiber Port Control", "Egress limiting set to 5 Mbps");
                     }
 
                     else if (index == 1) {
 
-                        sendQueue.Add("SETFIBEREGRESS 0FA 01 1");
+                        sendQueue.Add("SETFIBEREGRESS" + Egress1 + " 1");
                         updateLog(DateTime.Now.ToString(), "INFO", "Fiber Port Control", "Egress limiting set to 1 Mbps");
                     }
                     else if (index == 0) {
 
-                        sendQueue.Add("SETFIBEREGRESS 000 01 1");
+                        sendQueue.Add("SETFIBEREGRESS" + EgressNone + " 1");
                         updateLog(DateTime.Now.ToString(), "INFO", "Fiber Port Control", "Egress limiting set to \"No Limiting\"");
                     }
                 }
