@@ -269,14 +269,14 @@ namespace PriteVio
 
         #region Fiber Transceiver Controls
 
-        //@Name cbFTTXDisable2_CheckedChanged
+        //@Name cbFTTXDisableSW_CheckedChanged
         //@Brief Turns off the SFP
-        private void cbFTTXDisable2_CheckedChanged(object sender, EventArgs e)
+        private void cbFTTXDisableSW_CheckedChanged(object sender, EventArgs e)
         {
             // The fibre uptime is cleared on both enable and disable. APPFIBERTRANS follows each
             // change so the tab refreshes with the new state.
             sendQueue.Add("CLEARFIBERUPTIME");
-            if (cbFTTXDisable2.Checked == true)
+            if (cbFTTXDisableSW.Checked == true)
             {
                 sendQueue.Add("TXDISABLESW");
                 sendQueue.Add("APPFIBERTRANS");
@@ -288,13 +288,13 @@ namespace PriteVio
             }
         }
 
-        //@Name cbFTTXDisable1_CheckedChanged
+        //@Name cbFTTXDisableHW_CheckedChanged
         //@Brief Turns off the MSA
-        private void cbFTTXDisable1_CheckedChanged(object sender, EventArgs e)
+        private void cbFTTXDisableHW_CheckedChanged(object sender, EventArgs e)
         {
-            // This is the HW counterpart of the SW toggle on cbFTTXDisable2.
+            // This is the HW counterpart of the SW toggle on cbFTTXDisableSW.
             sendQueue.Add("CLEARFIBERUPTIME");
-            if (cbFTTXDisable1.Checked == true)
+            if (cbFTTXDisableHW.Checked == true)
             {
                 sendQueue.Add("TXDISABLEHW");
                 sendQueue.Add("APPFIBERTRANS");

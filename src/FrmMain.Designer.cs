@@ -61,8 +61,8 @@ namespace PriteVio
             this.txtFTDetect = new System.Windows.Forms.TextBox();
             this.lblFTTXDisable = new System.Windows.Forms.Label();
             this.txtFTTXDis = new System.Windows.Forms.TextBox();
-            this.cbFTTXDisable1 = new System.Windows.Forms.CheckBox();
-            this.cbFTTXDisable2 = new System.Windows.Forms.CheckBox();
+            this.cbFTTXDisableHW = new System.Windows.Forms.CheckBox();
+            this.cbFTTXDisableSW = new System.Windows.Forms.CheckBox();
             this.btnFTRead = new System.Windows.Forms.Button();
             this.btnUnitValue = new System.Windows.Forms.Button();
             this.grpbxFTS = new System.Windows.Forms.GroupBox();
@@ -683,8 +683,8 @@ namespace PriteVio
             this.grpbxFTR.Controls.Add(this.txtFTDetect);
             this.grpbxFTR.Controls.Add(this.lblFTTXDisable);
             this.grpbxFTR.Controls.Add(this.txtFTTXDis);
-            this.grpbxFTR.Controls.Add(this.cbFTTXDisable1);
-            this.grpbxFTR.Controls.Add(this.cbFTTXDisable2);
+            this.grpbxFTR.Controls.Add(this.cbFTTXDisableHW);
+            this.grpbxFTR.Controls.Add(this.cbFTTXDisableSW);
             this.grpbxFTR.Controls.Add(this.btnFTRead);
             this.grpbxFTR.Controls.Add(this.btnUnitValue);
             this.grpbxFTR.Location = new System.Drawing.Point(6, 6);
@@ -869,29 +869,29 @@ namespace PriteVio
             this.txtFTTXDis.Size = new System.Drawing.Size(160, 20);
             this.txtFTTXDis.TabIndex = 21;
             // 
-            // cbFTTXDisable1
+            // cbFTTXDisableHW
             // 
-            this.cbFTTXDisable1.AutoSize = true;
-            this.cbFTTXDisable1.Enabled = false;
-            this.cbFTTXDisable1.Location = new System.Drawing.Point(10, 336);
-            this.cbFTTXDisable1.Name = "cbFTTXDisable1";
-            this.cbFTTXDisable1.Size = new System.Drawing.Size(117, 17);
-            this.cbFTTXDisable1.TabIndex = 22;
-            this.cbFTTXDisable1.Text = "TX Disable (HW)";
-            this.cbFTTXDisable1.UseVisualStyleBackColor = true;
-            this.cbFTTXDisable1.CheckedChanged += new System.EventHandler(this.cbFTTXDisable1_CheckedChanged);
+            this.cbFTTXDisableHW.AutoSize = true;
+            this.cbFTTXDisableHW.Enabled = false;
+            this.cbFTTXDisableHW.Location = new System.Drawing.Point(10, 336);
+            this.cbFTTXDisableHW.Name = "cbFTTXDisableHW";
+            this.cbFTTXDisableHW.Size = new System.Drawing.Size(117, 17);
+            this.cbFTTXDisableHW.TabIndex = 22;
+            this.cbFTTXDisableHW.Text = "TX Disable (HW)";
+            this.cbFTTXDisableHW.UseVisualStyleBackColor = true;
+            this.cbFTTXDisableHW.CheckedChanged += new System.EventHandler(this.cbFTTXDisableHW_CheckedChanged);
             // 
-            // cbFTTXDisable2
+            // cbFTTXDisableSW
             // 
-            this.cbFTTXDisable2.AutoSize = true;
-            this.cbFTTXDisable2.Enabled = false;
-            this.cbFTTXDisable2.Location = new System.Drawing.Point(170, 336);
-            this.cbFTTXDisable2.Name = "cbFTTXDisable2";
-            this.cbFTTXDisable2.Size = new System.Drawing.Size(117, 17);
-            this.cbFTTXDisable2.TabIndex = 23;
-            this.cbFTTXDisable2.Text = "TX Disable (SW)";
-            this.cbFTTXDisable2.UseVisualStyleBackColor = true;
-            this.cbFTTXDisable2.CheckedChanged += new System.EventHandler(this.cbFTTXDisable2_CheckedChanged);
+            this.cbFTTXDisableSW.AutoSize = true;
+            this.cbFTTXDisableSW.Enabled = false;
+            this.cbFTTXDisableSW.Location = new System.Drawing.Point(170, 336);
+            this.cbFTTXDisableSW.Name = "cbFTTXDisableSW";
+            this.cbFTTXDisableSW.Size = new System.Drawing.Size(117, 17);
+            this.cbFTTXDisableSW.TabIndex = 23;
+            this.cbFTTXDisableSW.Text = "TX Disable (SW)";
+            this.cbFTTXDisableSW.UseVisualStyleBackColor = true;
+            this.cbFTTXDisableSW.CheckedChanged += new System.EventHandler(this.cbFTTXDisableSW_CheckedChanged);
             // 
             // btnFTRead
             // 

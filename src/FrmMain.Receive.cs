@@ -595,8 +595,8 @@ namespace PriteVio
             }
             else if (contents == 15)
             {
-                updateTX(pkt.hardwareDisable, cbFTTXDisable1);
-                updateTX(pkt.softwareDisable, cbFTTXDisable2);
+                updateTX(pkt.hardwareDisable, cbFTTXDisableHW);
+                updateTX(pkt.softwareDisable, cbFTTXDisableSW);
             }
            
             else if (contents == 101)

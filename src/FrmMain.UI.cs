@@ -379,8 +379,8 @@ namespace PriteVio {
             updateDisconnect(btnFTAlarmRead);
             updateDisconnect(btnFTAlarmWrite);
             updateDisconnect(btnFTAlarmSave);
-            updateDisconnect(cbFTTXDisable1);
-            updateDisconnect(cbFTTXDisable2);
+            updateDisconnect(cbFTTXDisableHW);
+            updateDisconnect(cbFTTXDisableSW);
             updateDisconnect(btnCPRead);
             updateDisconnect(btnCPSave);
             updateDisconnect(btnCPSet);
@@ -712,8 +712,8 @@ namespace PriteVio {
                 btnFTAlarmRead.Enabled = true;
                 btnFTAlarmWrite.Enabled = true;
                 btnFTAlarmSave.Enabled = true;
-                cbFTTXDisable1.Enabled = true;
-                cbFTTXDisable2.Enabled = true;
+                cbFTTXDisableHW.Enabled = true;
+                cbFTTXDisableSW.Enabled = true;
                 btnCPRead.Enabled = true;
                 btnCPSave.Enabled = true;
                 btnCPSet.Enabled = true;
@@ -798,8 +798,8 @@ namespace PriteVio {
             btnFTAlarmRead.Enabled = false;
             btnFTAlarmWrite.Enabled = false;
             btnFTAlarmSave.Enabled = false;
-            cbFTTXDisable1.Enabled = false;
-            cbFTTXDisable2.Enabled = false;
+            cbFTTXDisableHW.Enabled = false;
+            cbFTTXDisableSW.Enabled = false;
             btnCPRead.Enabled = false;
             btnCPSave.Enabled = false;
             btnCPSet.Enabled = false;

@@ -548,8 +548,8 @@ namespace PriteVio
             toolTip1.SetToolTip(copperstatus, Tooltips.Dashboard_Copper);
             toolTip1.SetToolTip(btnConnect, Tooltips.Dashboard_Connect);
             toolTip1.SetToolTip(btnDisconnect, Tooltips.Dashboard_Disconnect);
-            toolTip1.SetToolTip(cbFTTXDisable1, Tooltips.FT_HWDisable);
-            toolTip1.SetToolTip(cbFTTXDisable2, Tooltips.FT_SWDisable);
+            toolTip1.SetToolTip(cbFTTXDisableHW, Tooltips.FT_HWDisable);
+            toolTip1.SetToolTip(cbFTTXDisableSW, Tooltips.FT_SWDisable);
             toolTip1.SetToolTip(btnUnitValue, Tooltips.FT_DBM);
             toolTip1.SetToolTip(btnFTRead, Tooltips.FT_ReadSettings);
             toolTip1.SetToolTip(btnFTAlarmWrite, Tooltips.FT_Set);

@@ -489,8 +489,8 @@ namespace PriteVio
         private System.Windows.Forms.ComboBox cmbCPEnergy;
         private System.Windows.Forms.Label lblFbrNoise2;
         private System.Windows.Forms.ComboBox cmbFbrNoise;
-        private System.Windows.Forms.CheckBox cbFTTXDisable2;
-        private System.Windows.Forms.CheckBox cbFTTXDisable1;
+        private System.Windows.Forms.CheckBox cbFTTXDisableSW;
+        private System.Windows.Forms.CheckBox cbFTTXDisableHW;
         private System.Windows.Forms.DataGridViewTextBoxColumn Address;
         private System.Windows.Forms.DataGridViewTextBoxColumn Data;
         private System.Windows.Forms.GroupBox grpbxStatTX;

@@ -54,7 +54,7 @@ namespace PriteVio.Tests
             Assert.That(Ui.Get<Button>(form, "btnFTRead").Enabled, Is.True);
             Assert.That(stick.Got("APPTHRESHOLDS"), Is.True);
             Assert.That(stick.CommandList().Take(4), Is.EqualTo(new[] { "ABOUT", "APPPREPTX", "APPFIBERTRANS", "APPTHRESHOLDS" }));
-            Assert.That(Ui.Pump(() => Ui.Get<CheckBox>(form, "cbFTTXDisable1").Checked), Is.True, "hardware disable from APPPREPTX");
+            Assert.That(Ui.Pump(() => Ui.Get<CheckBox>(form, "cbFTTXDisableHW").Checked), Is.True, "hardware disable from APPPREPTX");
         }
 
         [Test]

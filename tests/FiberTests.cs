@@ -42,11 +42,11 @@ namespace PriteVio.Tests
         [Test]
         public void TxDisableBoxesQueueTheirCommandsAndFollowTheStick()
         {
-            Ui.Get<CheckBox>(form, "cbFTTXDisable1").Checked = true;
-            Ui.Get<CheckBox>(form, "cbFTTXDisable2").Checked = true;
+            Ui.Get<CheckBox>(form, "cbFTTXDisableHW").Checked = true;
+            Ui.Get<CheckBox>(form, "cbFTTXDisableSW").Checked = true;
             Assert.That(Ui.Queue(form), Is.EqualTo(new[] { "CLEARFIBERUPTIME", "TXDISABLEHW", "APPFIBERTRANS", "CLEARFIBERUPTIME", "TXDISABLESW", "APPFIBERTRANS" }));
             Assert.That(Ui.Reply(form, "APPPREPTX", "NO,NO"), Is.EqualTo(15));
-            Assert.That(Ui.Get<CheckBox>(form, "cbFTTXDisable1").Checked, Is.False);
+            Assert.That(Ui.Get<CheckBox>(form, "cbFTTXDisableHW").Checked, Is.False);
         }
 
         void FillThresholds(string first, string second)
